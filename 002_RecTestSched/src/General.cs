@@ -38,9 +38,7 @@ namespace RecTestSched
         public static void OnExit()
         {
             if(myRecorder != null) {
-                // Enumerating a Hashtable yields DictionaryEntry items, so this cast from each
-                // element to RecorderMain only succeeds if the table is empty.
-                foreach(RecorderMain _rec in myRecorder) {
+                foreach(RecorderMain _rec in new ArrayList(myRecorder.Values)) {
                     _rec.OnExit();
                 }
             }

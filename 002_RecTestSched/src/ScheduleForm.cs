@@ -264,7 +264,7 @@ namespace RecTestSched
 
 			try
 			{
-				TwitterClient client = new TwitterClient(_msg, _test, SchedulerMain.GetInstance().TweetDelay());
+				TwitterClient client = new TwitterClient(_msg, _test, RecTestSched.GetInstance().TweetDelay());
 				buttonTwiPost.Enabled = false;
 			}
 			catch (Exception err)

@@ -8,6 +8,8 @@ namespace RecTestSched {
 		private int myDriverIndex;
 		private string myArgv;
 		private string myOpts;
+		private RecTestSchedProfilePage myProfilePage;
+		private string myLine = "";
 
 		public ScheduleFormDriverOption(ScheduleFormDriver _parent, int _index, string _argv, string _opts)
 		{
@@ -21,19 +23,34 @@ namespace RecTestSched {
 			this.InitializeComponent();
 		}
 
+		/// <summary>
+		/// Opened from the profile page: it shows the page's whole argument line and hands the edited
+		/// line back to the page.
+		/// </summary>
+		public ScheduleFormDriverOption(ScheduleFormDriver _parent, RecTestSchedProfilePage _page, Form _unused, int _index, string _argv, string _opts, string _line)
+			: this(_parent, _index, _argv, _opts)
+		{
+			myProfilePage = _page;
+			myLine = _line;
+		}
+
 		private void ScheduleFormDriverOption_Load(object sender, EventArgs e)
 		{
 			// ドライバフォームの中央座標へ移動する
-			this.Top = myDriverForm.Top + ((myDriverForm.Height - this.Height) / 2);
+			Control tmpOwner = (myDriverForm != null) ? (Control)myDriverForm : myProfilePage.TopLevelControl;
+			this.Top = tmpOwner.Top + ((tmpOwner.Height - this.Height) / 2);
 			// This centres the dialog over the driver form, using integer division. For example,
 			// Left 100, Width 400 and own Width 300 give 100 + 50 = 150. StartPosition is Manual,
 			// so these values take effect.
-			this.Left = myDriverForm.Left + ((myDriverForm.Width - this.Width) / 2);
+			this.Left = tmpOwner.Left + ((tmpOwner.Width - this.Width) / 2);
 
 			if (myArgv != "") {
 				// The stored switch and its options are shown as one "/switch options" line. When
 				// the switch is empty, the box stays blank.
 				textBoxArgv.Text = "/" + myArgv + " " + myOpts;
+			}
+			else {
+				textBoxArgv.Text = myLine;
 			}
 		}
 
@@ -45,6 +62,12 @@ namespace RecTestSched {
 
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
+			if (myProfilePage != null) {
+				myProfilePage.OnUpdateArgs(this.textBoxArgv.Text.Trim());
+				this.Close();
+				return;
+			}
+
 			// Splitting on '/' yields one piece per switch plus a leading empty piece. For
 			// example, "/ch 5 /rec" becomes "", "ch 5 ", "rec".
 			string[] args = this.textBoxArgv.Text.Trim().Split('/');

@@ -9,7 +9,7 @@ using System.Web;
 using System.Drawing.Drawing2D;
 using Microsoft.VisualBasic;
 
-using mAgicAnime;
+using magicAnime;
 
 namespace RecTestSched
 {
