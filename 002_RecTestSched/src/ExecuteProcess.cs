@@ -40,7 +40,8 @@ namespace RecTestSched
 				Process process = new Process();
 				process.StartInfo.FileName = myExec;
 				process.StartInfo.Arguments = myCmd;
-				process.StartInfo.WorkingDirectory = myDir;
+				// The settings folder ends in a backslash, which a working folder outside Windows can't take.
+				process.StartInfo.WorkingDirectory = myDir.Replace('\\', System.IO.Path.DirectorySeparatorChar);
 				process.StartInfo.UseShellExecute = false;
 				if (_exited != null) {
 					process.EnableRaisingEvents = true;
