@@ -1,6 +1,6 @@
 // Stand-in for the host program: it loads the scheduler plug-in by reflection, starts it, runs the
 // message loop, and takes the host's calls as lines on standard input:
-//   reserve|UID|TITLE|STATION|START|MINUTES   (START as "yyyy/MM/dd HH:mm" or "+N" minutes from now)
+//   reserve|UID|TITLE|STATION|START|MINUTES   (START as "yyyy/MM/dd HH:mm" or "+N" or "-N" minutes from now)
 //   cancel|UID|TITLE      exists|UID|TITLE      profile      exit
 using System;
 using System.IO;
@@ -61,8 +61,8 @@ namespace magicAnime
                 switch (_cmd[0].Trim())
                 {
                 case "reserve":
-                    DateTime start = _cmd[4].StartsWith("+")
-                        ? DateTime.Now.AddMinutes(int.Parse(_cmd[4].Substring(1)))
+                    DateTime start = (_cmd[4].StartsWith("+") || _cmd[4].StartsWith("-"))
+                        ? DateTime.Now.AddMinutes(int.Parse(_cmd[4]))
                         : DateTime.Parse(_cmd[4]);
                     start = start.AddTicks(-(start.Ticks % TimeSpan.TicksPerMinute));
                     myPlugin.MakeReservation(_cmd[2], _cmd[1], _cmd[3], start, int.Parse(_cmd[5]), _cmd[2]);
