@@ -160,7 +160,7 @@ namespace RecTestSchediEPG
                     // Skips the exe path itself. The remaining arguments are joined with single
                     // spaces, so a path the shell split apart is rebuilt, e.g. "C:\my",
                     // "file.tvpi" becomes "C:\my file.tvpi".
-                    if (strArg == System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName)
+                    if (strArg == arrArgs[0])
                     {
                         continue;
                     }
