@@ -21,6 +21,8 @@ namespace RecTestSched {
 
 			// UIを設定する
 			this.InitializeComponent();
+			// Mono's text box carries a menu of its own that would hide the switch and macro menu.
+			this.textBoxArgv.ContextMenu = null;
 		}
 
 		/// <summary>

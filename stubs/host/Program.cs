@@ -87,28 +87,21 @@ namespace magicAnime
             }
         }
 
-        /// <summary>Shows the plug-in's profile page inside the host's dialog; OK saves it into the profile.</summary>
+        /// <summary>Shows the plug-in's profile page as the host's dialog; its OK saves the page into the profile.</summary>
         static void ShowProfile()
         {
-            Scheduler.ProfilePage page = myPlugin.CreateProfilePage();
-            page.Load(myProfile);
-            page.TopLevel = false;
-            page.FormBorderStyle = FormBorderStyle.None;
-            page.Dock = DockStyle.Fill;
-
-            using (Form dialog = new Form())
+            using (Scheduler.ProfilePage page = myPlugin.CreateProfilePage())
             {
                 Button ok = new Button();
                 ok.Text = "OK";
                 ok.DialogResult = DialogResult.OK;
                 ok.Dock = DockStyle.Bottom;
-                dialog.Text = "Profile";
-                dialog.ClientSize = new System.Drawing.Size(page.Width, page.Height + ok.Height);
-                dialog.Controls.Add(page);
-                dialog.Controls.Add(ok);
-                dialog.AcceptButton = ok;
-                page.Show();
-                if (dialog.ShowDialog() == DialogResult.OK)
+                page.Controls.Add(ok);
+                page.AcceptButton = ok;
+                page.Text = "Profile";
+                page.StartPosition = FormStartPosition.CenterScreen;
+                page.Load(myProfile);
+                if (page.ShowDialog() == DialogResult.OK)
                 {
                     page.Save(myProfile);
                     foreach (PropertyInfo p in myProfile.GetType().GetProperties())
