@@ -51,6 +51,11 @@ namespace Tests
             Window().Invoke(_work);
         }
 
+        public static void Post(Action _work)
+        {
+            Window().BeginInvoke(_work);
+        }
+
         /// <summary>Waits while the message loop runs until the check, made on the window thread, holds.</summary>
         public static bool WaitFor(Func<bool> _check, int _seconds)
         {
