@@ -8,7 +8,7 @@ dotnet build RecTestSched.slnx -nologo -v quiet
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -n 1)
 export MONO_IOMAP=all LD_LIBRARY_PATH="$PWD/stubs/user32/bin" XDG_DATA_HOME="$(mktemp -d)"
 set +e
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow "$@" | tee /tmp/rectest-results.txt
+timeout 1500 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow "$@" | tee /tmp/rectest-results.txt
 status=${PIPESTATUS[0]}
 set -e
 summary=$(grep -E "Total: [0-9]+" /tmp/rectest-results.txt | tail -n 1)

@@ -35,8 +35,8 @@ namespace Tests
 
             iEPGForm form = Ui.Run(delegate { iEPGForm f = new iEPGForm(); f.Show(); return f; });
 
-            Assert.True(Ui.WaitFor(() => form.IsDisposed, 20));
-            Assert.True(Booked("引き渡し番組", "テスト教育", start.AddSeconds(-10), 61));
+            Assert.True(Ui.WaitFor(() => form.IsDisposed, 20), "the reply closes the window");
+            Assert.True(Booked("引き渡し番組", "テスト教育", start.AddSeconds(-10), 61), "booked");
         }
 
         [Fact]
@@ -47,7 +47,7 @@ namespace Tests
             Config.myOpenFile = "";
             string folder = Repo.NewFolder();
             iEPGForm form = Ui.Run(delegate { iEPGForm f = new iEPGForm(); f.Show(); return f; });
-            Assert.True(Ui.WaitFor(() => ((ComboBox)Priv.Get(form, "comboBoxRecCh")).Items.Count > 0, 10));
+            Assert.True(Ui.WaitFor(() => ((ComboBox)Priv.Get(form, "comboBoxRecCh")).Items.Count > 0, 10), "channel list");
 
             Ui.Run(delegate
             {
@@ -55,13 +55,22 @@ namespace Tests
                 ((TextBox)Priv.Get(form, "textBoxWatch")).Text = folder;
                 ((Button)Priv.Get(form, "buttonWatch")).PerformClick();
             });
-            DateTime start = DateTime.Today.AddDays(4).AddHours(20);
-            string file = BookingFileTests.Write(folder, BookingFileTests.Booking("監視局", start, 30, "監視の番組"));
+            try
+            {
+                // Moved in whole, as a finished download is, once the watch has settled.
+                System.Threading.Thread.Sleep(1500);
+                DateTime start = DateTime.Today.AddDays(4).AddHours(20);
+                string file = Path.Combine(folder, "drop.tvpi");
+                File.Move(BookingFileTests.Write(Repo.NewFolder(), BookingFileTests.Booking("監視局", start, 30, "監視の番組")), file);
 
-            Assert.True(Ui.WaitFor(() => Booked("監視の番組", "テスト放送", start.AddSeconds(-10), 31), 20));
-            Assert.False(File.Exists(file));
-            Assert.False(form.IsDisposed);
-            Ui.Run(delegate { form.myWatcher.Dispose(); form.Dispose(); });
+                Assert.True(Ui.WaitFor(() => Booked("監視の番組", "テスト放送", start.AddSeconds(-10), 31), 20), "watched booking");
+                Assert.False(File.Exists(file));
+                Assert.False(form.IsDisposed);
+            }
+            finally
+            {
+                Ui.Run(delegate { form.myWatcher.Dispose(); form.Dispose(); });
+            }
         }
     }
 }

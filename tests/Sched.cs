@@ -15,6 +15,9 @@ namespace Tests
         public static string AppPath;
         public static string RecFolder;
         public static string MoveFolder;
+        /// <summary>The settings file and channel tab as the wizard left them.</summary>
+        public static string ConfigAfterWizard;
+        public static List<Dictionary<string, object>> ChannelsAfterWizard;
         static bool myConfigured;
 
         public static ScheduleForm Form { get { return ScheduleForm.GetInstance(); } }
@@ -56,6 +59,8 @@ namespace Tests
                 ((CheckBox)Priv.Get(wizard, "checkBoxStep4Check")).Checked = true;
                 next();
             });
+            ConfigAfterWizard = File.ReadAllText(Path.Combine(AppPath, "RecTestConfig.xml"));
+            ChannelsAfterWizard = Rows("dataGridViewChannel");
             myConfigured = true;
         }
 

@@ -22,15 +22,15 @@ namespace Tests
         public void WizardFindsDriversAndWritesTheSettings()
         {
             Sched.Configure();
-            XElement config = XElement.Load(Path.Combine(Sched.AppPath, "RecTestConfig.xml"));
+            XElement config = XElement.Parse(Sched.ConfigAfterWizard.TrimStart('\uFEFF'));
             var drivers = config.Element("DriverList").Elements("Entry").ToList();
             Assert.Equal(new[] { "SampleA", "SampleB" }, drivers.Select(d => (string)d.Element("Name")));
             Assert.EndsWith("BonDriver_SampleB.ch2", (string)drivers[1].Element("Channel"));
             Assert.EndsWith("/recfile \"" + Sched.RecFolder + "\\{title}_{did}_{uid}.ts\"", (string)drivers[0].Element("Argument"));
             Assert.Equal(Sched.MoveFolder, (string)config.Element("RecMove").Element("Entry"));
             // Disabled channels are left out of the channel tab.
-            Assert.Equal(5, Sched.Rows("dataGridViewChannel").Count);
-            Assert.DoesNotContain(Sched.Rows("dataGridViewChannel"), r => (string)r["ColumnChName"] == "休止局");
+            Assert.Equal(5, Sched.ChannelsAfterWizard.Count);
+            Assert.DoesNotContain(Sched.ChannelsAfterWizard, r => (string)r["ColumnChName"] == "休止局");
         }
     }
 

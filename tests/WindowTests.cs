@@ -1,0 +1,142 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using RecTestSched;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The schedule, driver and options tabs, used through their dialogs and buttons.</summary>
+    public class WindowTests
+    {
+        static T Open<T>(string _menuAction) where T : Form
+        {
+            return Ui.Run(delegate
+            {
+                Priv.Call(Sched.Form, _menuAction);
+                return Application.OpenForms.OfType<T>().First();
+            });
+        }
+
+        static void Click(Form _form, string _button)
+        {
+            Ui.Run(() => ((Button)Priv.Get(_form, _button)).PerformClick());
+        }
+
+        static void FillItem(ScheduleFormItem _item, string _title, string _channel, DateTime _start, int _minutes)
+        {
+            Ui.Run(delegate
+            {
+                ((TextBox)Priv.Get(_item, "textBoxTitle")).Text = _title;
+                ((ComboBox)Priv.Get(_item, "comboBoxCh")).SelectedItem = _channel;
+                ((DateTimePicker)Priv.Get(_item, "dateTimeSchedule")).Value = _start;
+                ((NumericUpDown)Priv.Get(_item, "numericUpDownLength")).Value = _minutes;
+            });
+        }
+
+        [Fact]
+        public void BookingsAreCheckedSavedAndReadBack()
+        {
+            Sched.Configure();
+            DateTime start = DateTime.Today.AddDays(12).AddHours(21);
+            ScheduleFormItem item = Open<ScheduleFormItem>("NewScheduleItem");
+            FillItem(item, "", "テスト放送", start, 30);
+            Func<string> box = Ui.Answer("OK");
+            Click(item, "buttonOK");
+            Assert.Equal("タイトルが入力されていません。", box());
+            Assert.False(item.IsDisposed);
+
+            FillItem(item, "予約A", "テスト放送", start, 30);
+            Click(item, "buttonOK");
+            Assert.True(item.IsDisposed);
+
+            // An overlapping booking on the same channel replaces the first when the question is answered yes.
+            item = Open<ScheduleFormItem>("NewScheduleItem");
+            FillItem(item, "予約B", "テスト放送", start.AddMinutes(10), 30);
+            box = Ui.Answer("Yes");
+            Click(item, "buttonOK");
+            Assert.StartsWith("予約時間が重複しています。", box());
+            string[] titles = Sched.Rows("dataGridViewSchedule").Select(r => (string)r["ColumnTitle"]).ToArray();
+            Assert.Contains("予約B", titles);
+            Assert.DoesNotContain("予約A", titles);
+
+            string file = Path.Combine(Sched.AppPath, "RecTestSchedule.xml");
+            Assert.Contains(XElement.Load(file).Descendants("Title"), e => e.Value == "予約B");
+            Sched.Call("BackupSchedule");
+            Assert.Equal(File.ReadAllText(file), File.ReadAllText(file + ".bak"));
+            Sched.Call("ClearSchedule");
+            Assert.True((bool)Sched.Call("InportSchedule"));
+            Assert.Contains(Sched.Rows("dataGridViewSchedule"), r => (string)r["ColumnTitle"] == "予約B" && (DateTime)r["ColumnDate"] == start.AddMinutes(10));
+        }
+
+        [Fact]
+        public void DriverIsAddedWithTabSeparatedChannelsAndDeleted()
+        {
+            Sched.Configure();
+            string folder = Repo.Output("stubs/recorder");
+            ScheduleFormDriver driver = Open<ScheduleFormDriver>("NewScheduleDriver");
+            Ui.Run(delegate
+            {
+                ((TextBox)Priv.Get(driver, "textBoxDrvName")).Text = "SampleC";
+                ((TextBox)Priv.Get(driver, "textBoxDrvPath")).Text = Path.Combine(folder, "BonDriver_SampleA.dll");
+                ((TextBox)Priv.Get(driver, "textBoxChPath")).Text = Path.Combine(folder, "BonDriver_SampleA.ChSet.txt");
+            });
+            Click(driver, "buttonOK");
+
+            var added = Sched.Rows("dataGridViewDriver").Last();
+            Assert.Equal("SampleC", added["ColumnName"]);
+            Assert.Equal(Ui.Run(() => (string)Priv.Call(Sched.Form, "DefaultArgvText")), added["ColumnArgument"]);
+            var channels = Sched.Rows("dataGridViewChannel").Where(r => (string)r["ColumnIndex"] == "SampleC").ToList();
+            Assert.Equal(new[] { "テスト総合 1 13 32736", "テスト放送 3 15 32738" },
+                channels.Select(r => r["ColumnChName"] + " " + r["ColumnRemoconID"] + " " + r["ColumnChannelID"] + " " + r["ColumnTSID"]));
+
+            Func<string> box = Ui.Answer("OK");
+            Assert.True((bool)Sched.Call("DelDriverUpdate", Sched.Rows("dataGridViewDriver").Count - 1));
+            Assert.StartsWith("下記ドライバを削除します。", box());
+            Assert.DoesNotContain(Sched.Rows("dataGridViewDriver"), r => (string)r["ColumnName"] == "SampleC");
+            Assert.DoesNotContain(Sched.Rows("dataGridViewChannel"), r => (string)r["ColumnIndex"] == "SampleC");
+        }
+
+        [Fact]
+        public void OptionsAreSavedAndReadAtTheNextStart()
+        {
+            Sched.Configure();
+            Ui.Run(delegate
+            {
+                Sched.Control<CheckBox>("checkBoxTimeAdd").Checked = true;
+                Sched.Control<NumericUpDown>("numericUpDownAddStart").Value = -20;
+                Sched.Control<NumericUpDown>("numericUpDownAddEnd").Value = 30;
+                Sched.Control<CheckBox>("checkBoxShiftTime").Checked = true;
+                Sched.Control<NumericUpDown>("numericUpDownRecInterval").Value = -3;
+                Sched.Control<CheckBox>("checkBoxLog").Checked = true;
+                Sched.Control<ComboBox>("comboBoxPriority").SelectedIndex = 0;
+                Sched.Control<TextBox>("textBoxStartExePath").Text = "/bin/echo";
+                Sched.Control<TextBox>("textBoxStartExeArgv").Text = "{title}";
+                Sched.Control<ComboBox>("comboBoxStartExec").SelectedIndex = 2;
+                Sched.Control<TabControl>("tabControlMain").SelectedTab = Sched.Control<TabPage>("tabPageOptions");
+            });
+            Sched.Call("buttonSave_Click", null, EventArgs.Empty);
+            Sched.Call("ExportSchedule");
+            Ui.Run(() => Priv.Call(Sched.Form, "DefaultOption"));
+            Assert.Equal(-10, Ui.Run(() => Priv.Get(Sched.Form, "myAddStart")));
+
+            Assert.True((bool)Sched.Call("LoadingConfig"));
+            Ui.Run(delegate
+            {
+                Assert.Equal(-20, Priv.Get(Sched.Form, "myAddStart"));
+                Assert.Equal(30, Priv.Get(Sched.Form, "myAddLength"));
+                Assert.Equal(-3, Priv.Get(Sched.Form, "myShiftTime"));
+                Assert.True(Sched.Form.CheckLogLevel());
+                Assert.Equal("Idle", Priv.Get(Sched.Form, "myPriority"));
+                Assert.Equal("/bin/echo", Priv.Get(Sched.Form, "myStartPath"));
+                Assert.Equal("{title}", Priv.Get(Sched.Form, "myStartArgv"));
+                Assert.Equal("High", Priv.Get(Sched.Form, "myStartPrio"));
+                Assert.Equal(Sched.MoveFolder, Priv.Get(Sched.Form, "myMovePath"));
+                Sched.Control<TextBox>("textBoxStartExePath").Text = "";
+                Sched.Control<CheckBox>("checkBoxLog").Checked = false;
+            });
+        }
+    }
+}
