@@ -48,7 +48,7 @@ namespace RecTestSched {
 
 			if (myArgv != "") {
 				// The stored switch and its options are shown as one "/switch options" line. When
-				// the switch is empty, the box stays blank.
+				// the switch is empty, the box shows the line handed in, blank from the driver form.
 				textBoxArgv.Text = "/" + myArgv + " " + myOpts;
 			}
 			else {
