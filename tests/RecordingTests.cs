@@ -20,12 +20,12 @@ namespace Tests
             });
         }
 
-        static string Driver(int _row, string _column)
+        internal static string Driver(int _row, string _column)
         {
             return (string)Sched.Rows("dataGridViewDriver")[_row][_column];
         }
 
-        static void SetDriver(int _row, string _argv, int _tuners, int _ahead)
+        internal static void SetDriver(int _row, string _argv, int _tuners, int _ahead)
         {
             Ui.Run(() => Sched.Form.OnUpdateDriver(_row, Driver(_row, "ColumnName"), Driver(_row, "ColumnDriver"),
                 Driver(_row, "ColumnChannel"), _argv, _tuners, _ahead));
@@ -112,8 +112,7 @@ namespace Tests
             };
             foreach (int row in new[] { 0, 1 })
             {
-                var d = Sched.Rows("dataGridViewDriver")[row];
-                Ui.Run(() => Sched.Form.OnUpdateDriver(row, (string)d["ColumnName"], (string)d["ColumnDriver"], (string)d["ColumnChannel"], (string)d["ColumnArgument"], 2, 5));
+                RecordingTests.SetDriver(row, RecordingTests.Driver(row, "ColumnArgument"), 2, 5);
             }
 
             Ui.Run(delegate { Counts.Clear(); Counts["SampleA"] = 1; });
@@ -136,8 +135,7 @@ namespace Tests
             });
             foreach (int row in new[] { 0, 1 })
             {
-                var d = Sched.Rows("dataGridViewDriver")[row];
-                Ui.Run(() => Sched.Form.OnUpdateDriver(row, (string)d["ColumnName"], (string)d["ColumnDriver"], (string)d["ColumnChannel"], (string)d["ColumnArgument"], 1, 5));
+                RecordingTests.SetDriver(row, RecordingTests.Driver(row, "ColumnArgument"), 1, 5);
             }
         }
 
