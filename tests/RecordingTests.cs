@@ -35,7 +35,13 @@ namespace Tests
         public void BookingIsRecordedAndMoved()
         {
             Sched.Configure();
-            Options(false, false);
+            // Padding changed after its box is ticked reaches the recording without a restart.
+            Options(true, false);
+            Ui.Run(delegate
+            {
+                Sched.Control<NumericUpDown>("numericUpDownAddStart").Value = -4;
+                Sched.Control<NumericUpDown>("numericUpDownAddEnd").Value = 7;
+            });
             string folder = Repo.NewFolder();
             string wizardArgv = Driver(0, "ColumnArgument");
             SetDriver(0, wizardArgv.Replace("/recduration {second}", "/recduration 2"), 1, 0);
@@ -63,10 +69,11 @@ namespace Tests
             Assert.Equal(new[] { "準備中", "録画中", "録画完了" }, seen);
             Assert.True(new FileInfo(moved).Length > 0);
             Assert.Empty(Directory.GetFiles(Sched.RecFolder));
-            Assert.Equal("60 1032 BonDriver_SampleA.dll テスト教育", File.ReadAllText(Path.Combine(folder, "start.txt")).Trim());
+            Assert.Equal("71 1032 BonDriver_SampleA.dll テスト教育", File.ReadAllText(Path.Combine(folder, "start.txt")).Trim());
             Assert.True(Ui.WaitFor(() => File.Exists(Path.Combine(folder, "end.txt")), 5));
             Assert.Equal("録画テスト recjob00001", File.ReadAllText(Path.Combine(folder, "end.txt")).Trim());
             SetDriver(0, wizardArgv, 1, 5);
+            Options(false, false);
             Ui.Run(delegate
             {
                 Sched.Control<TextBox>("textBoxStartExePath").Text = "";

@@ -703,6 +703,7 @@ namespace RecTestSched
             0,
             0,
             -2147483648});
+            this.numericUpDownRecInterval.ValueChanged += new System.EventHandler(this.textBoxShiftTime_TextChanged);
             // 
             // checkBoxShiftTime
             // 
@@ -761,6 +762,7 @@ namespace RecTestSched
             0,
             0,
             -2147483648});
+            this.numericUpDownAddStart.ValueChanged += new System.EventHandler(this.textBoxAddStart_TextChanged);
             // 
             // numericUpDownAddEnd
             // 
@@ -785,6 +787,7 @@ namespace RecTestSched
             0,
             0,
             0});
+            this.numericUpDownAddEnd.ValueChanged += new System.EventHandler(this.textBoxAddLength_TextChanged);
             // 
             // labelAddLength
             // 
@@ -1365,6 +1368,7 @@ namespace RecTestSched
             this.linkLabelURL.TabIndex = 4;
             this.linkLabelURL.TabStop = true;
             this.linkLabelURL.Text = "http://plugin-site.example/";
+            this.linkLabelURL.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelURL_LinkClicked);
             // 
             // buttonClose
             // 
