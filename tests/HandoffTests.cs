@@ -40,6 +40,70 @@ namespace Tests
         }
 
         [Fact]
+        public void UnmappedStationIsMappedByHandThenSent()
+        {
+            Sched.Configure();
+            MapStation("別の局", "テスト教育");
+            DateTime start = DateTime.Today.AddDays(5).AddHours(18);
+            Config.myOpenFile = BookingFileTests.Write(Repo.NewFolder(), BookingFileTests.Booking("未登録局", start, 45, "手で送る番組"));
+            iEPGForm form = Ui.Run(delegate { iEPGForm f = new iEPGForm(); f.Show(); return f; });
+            ComboBox channels = (ComboBox)Priv.Get(form, "comboBoxRecCh");
+            Assert.True(Ui.WaitFor(() => channels.Items.Count > 0 && form.WindowState == FormWindowState.Normal, 10), "shown with the channels");
+
+            Ui.Run(delegate
+            {
+                Assert.Equal("未登録局", ((ComboBox)Priv.Get(form, "comboBoxStation")).Text);
+                channels.SelectedItem = "テスト放送";
+                ((Button)Priv.Get(form, "buttonOK")).PerformClick();
+            });
+            Assert.True(Ui.WaitFor(() => form.IsDisposed, 20), "the reply closes the window");
+            Assert.True(Booked("手で送る番組", "テスト放送", start.AddSeconds(-10), 46), "booked");
+            Channel.DelInstance();
+            Assert.True(Config.GetInstance().Import());
+            Assert.Contains(Channel.List(), c => c.myiEPGStation == "未登録局" && c.myRecStation == "テスト放送");
+        }
+
+        [Fact]
+        public void RefreshAsksTheSchedulerAndWarnsWhenNothingAnswers()
+        {
+            Sched.Configure();
+            MapStation("再取得局", "テスト教育");
+            Config.myOpenFile = "";
+            string title = Ui.Run(() => Sched.Form.Text);
+            Ui.Run(() => Sched.Form.Text = "停止中");
+            iEPGForm form = null;
+            Form silent = null;
+            try
+            {
+                // No scheduler window: the window opens at once for manual use.
+                form = Ui.Run(delegate { iEPGForm f = new iEPGForm(); f.Show(); return f; });
+                ComboBox channels = (ComboBox)Priv.Get(form, "comboBoxRecCh");
+                Assert.True(Ui.Run(() => form.WindowState == FormWindowState.Normal && channels.Items.Count == 0));
+
+                // A window with the scheduler's title that does not answer.
+                silent = Ui.Run(delegate { Form f = new Form(); f.Text = title; f.Show(); return f; });
+                Func<string> box = Ui.Answer("OK");
+                Ui.Run(() => ((Button)Priv.Get(form, "buttonRefresh")).PerformClick());
+                Assert.StartsWith("対象のプログラムから応答がありませんでした。", box());
+                Ui.Run(() => silent.Dispose());
+
+                Ui.Run(() => Sched.Form.Text = title);
+                Assert.True(Ui.WaitFor(() => Config.GetInstance().FindScheduleWindow() && Config.myWindowHandle == Sched.Form.Handle, 5), "found again");
+                Ui.Run(() => ((Button)Priv.Get(form, "buttonRefresh")).PerformClick());
+                Assert.True(Ui.WaitFor(() => channels.Items.Contains("テスト教育"), 10), "channel list");
+            }
+            finally
+            {
+                Ui.Run(delegate
+                {
+                    Sched.Form.Text = title;
+                    if (silent != null) { silent.Dispose(); }
+                    if (form != null) { form.Dispose(); }
+                });
+            }
+        }
+
+        [Fact]
         public void WatchedFolderFilesAreRegistered()
         {
             Sched.Configure();

@@ -2,9 +2,10 @@
  * Stand-in for the window-message part of User32.dll, which does not exist outside Windows:
  * FindWindow and SendMessage between two programs on the same X display.
  *
- * FindWindow(NULL, title) looks for the top-level X window with that title and returns the handle
- * that Mono's Windows Forms gives the form (the X window inside it). A window-class lookup finds
- * nothing, since X has no Windows classes.
+ * FindWindow(class, title) looks for the top-level X window with that title (WM_NAME) and that
+ * class (WM_CLASS), either left out when NULL, and returns the handle that Mono's Windows Forms
+ * gives the form (the X window inside it). Mono sets no WM_CLASS on its forms, so a lookup by a
+ * Windows Forms class name finds none of them.
  * SendMessage posts the message to the window as an X client message in the form that Mono's
  * Windows Forms takes as a posted window message, and returns 0 at once (no synchronous reply).
  * The data of a WM_COPYDATA message is copied into a shared memory area that every process loading
@@ -12,6 +13,7 @@
  */
 #include <X11/Xlib.h>
 #include <X11/Xatom.h>
+#include <X11/Xutil.h>
 #include <fcntl.h>
 #include <pthread.h>
 #include <stdint.h>
@@ -78,21 +80,38 @@ static int has_title(Window w, const char *title)
     return found;
 }
 
-/* The form's handle is the first window inside the titled one. */
-static Window search(Window parent, const char *title)
+static int has_class(Window w, const char *className)
+{
+    XClassHint hint = { NULL, NULL };
+    int found = 0;
+    if (XGetClassHint(display, w, &hint)) {
+        found = strcmp(hint.res_class, className) == 0 || strcmp(hint.res_name, className) == 0;
+        XFree(hint.res_name);
+        XFree(hint.res_class);
+    }
+    return found;
+}
+
+static int matches(Window w, const char *className, const char *title)
+{
+    return (!className || has_class(w, className)) && (!title || has_title(w, title));
+}
+
+/* The form's handle is the first window inside the matching one. */
+static Window search(Window parent, const char *className, const char *title)
 {
     Window root, up, *children = NULL, hit = 0;
     unsigned int n, i;
     if (!XQueryTree(display, parent, &root, &up, &children, &n)) return 0;
     for (i = 0; i < n && !hit; i++) {
-        if (has_title(children[i], title)) {
+        if (matches(children[i], className, title)) {
             Window r2, p2, *inner = NULL;
             unsigned int m = 0;
             hit = children[i];
             if (XQueryTree(display, hit, &r2, &p2, &inner, &m) && m > 0) hit = inner[0];
             if (inner) XFree(inner);
         } else {
-            hit = search(children[i], title);
+            hit = search(children[i], className, title);
         }
     }
     if (children) XFree(children);
@@ -102,9 +121,9 @@ static Window search(Window parent, const char *title)
 void *FindWindow(const char *className, const char *windowName)
 {
     Window hit = 0;
-    if (className || !windowName) return NULL;
+    if (!className && !windowName) return NULL;
     pthread_mutex_lock(&lock);
-    if (open_display()) hit = search(DefaultRootWindow(display), windowName);
+    if (open_display()) hit = search(DefaultRootWindow(display), className, windowName);
     pthread_mutex_unlock(&lock);
     return (void *)(uintptr_t)hit;
 }
