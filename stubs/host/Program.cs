@@ -32,6 +32,12 @@ namespace magicAnime
             }
 
             Application.EnableVisualStyles();
+            // As Windows' default does, an error in a plug-in's window is reported and the host goes on
+            // (Mono's default ends the program).
+            Application.ThreadException += delegate(object _s, ThreadExceptionEventArgs _e)
+            {
+                Console.WriteLine("error: " + _e.Exception.Message);
+            };
             myPlugin = (Scheduler)Activator.CreateInstance(type);
             myPlugin.Initialize();
             myProfile = myPlugin.NewProfile();
