@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -31,6 +32,52 @@ namespace Tests
             // Disabled channels are left out of the channel tab.
             Assert.Equal(5, Sched.ChannelsAfterWizard.Count);
             Assert.DoesNotContain(Sched.ChannelsAfterWizard, r => (string)r["ColumnChName"] == "休止局");
+        }
+
+        [Fact]
+        public void WizardStopsAtEachMissingStep()
+        {
+            Sched.Configure();
+            SetupWizard wizard = Ui.Run(delegate { SetupWizard w = new SetupWizard(); w.Show(); return w; });
+            Action press = () => Ui.Run(() => ((Button)Priv.Get(wizard, "buttonNext")).PerformClick());
+            Func<string> next = delegate
+            {
+                Func<string> box = Ui.Answer("OK");
+                press();
+                return box();
+            };
+            Action<string, bool> tick = (_box, _on) => Ui.Run(() => ((CheckBox)Priv.Get(wizard, _box)).Checked = _on);
+            Action<string, string> type = (_box, _text) => Ui.Run(() => ((TextBox)Priv.Get(wizard, _box)).Text = _text);
+            try
+            {
+                Assert.StartsWith("TvTestのチャンネルスキャンが設定されていません", next());
+                tick("checkBoxStep1TvTest", true);
+                Assert.StartsWith("録画フォルダが設定されていません", next());
+                tick("checkBoxStep1Folder", true);
+                tick("checkBoxStep1NameID", true);
+                press();
+                Assert.Equal("キャプチャソフトウェアが設定されていません", next());
+                type("textBoxRecPath", Path.Combine(Repo.NewFolder(), "recorder.exe"));
+                Assert.Equal("保存先フォルダが設定されていません", next());
+                type("textBoxSavePath", Sched.RecFolder);
+                Assert.StartsWith("ドライバが自動検出できませんでした", next());
+
+                type("textBoxRecPath", Path.Combine(Repo.Output("stubs/recorder"), "recorder.exe"));
+                press();
+                Ui.Run(delegate
+                {
+                    foreach (CheckBox driver in (List<CheckBox>)Priv.Get(wizard, "myDrvCheck")) { driver.Checked = false; }
+                });
+                Assert.Equal("ドライバが１つも選択されていません", next());
+                Ui.Run(() => ((List<CheckBox>)Priv.Get(wizard, "myDrvCheck"))[0].Checked = true);
+                press();
+                press();
+                Assert.StartsWith("注意事項を一読の上", next());
+            }
+            finally
+            {
+                Ui.Run(() => wizard.Dispose());
+            }
         }
     }
 

@@ -72,6 +72,25 @@ namespace Tests
         }
 
         [Fact]
+        public void BookingWithoutChannelOrWithPastStartIsRefused()
+        {
+            Sched.Configure();
+            ScheduleFormItem item = Open<ScheduleFormItem>("NewScheduleItem");
+            FillItem(item, "確認番組", null, DateTime.Today.AddDays(13).AddHours(20), 30);
+            Func<string> box = Ui.Answer("OK");
+            Click(item, "buttonOK");
+            Assert.Equal("チャンネルが設定されていません。", box());
+
+            FillItem(item, "確認番組", "テスト放送", DateTime.Now.AddHours(-1), 30);
+            box = Ui.Answer("Cancel");
+            Click(item, "buttonOK");
+            Assert.StartsWith("開始時間が予約可能時間を過ぎています。", box());
+            Assert.False(item.IsDisposed);
+            Assert.DoesNotContain(Sched.Rows("dataGridViewSchedule"), r => (string)r["ColumnTitle"] == "確認番組");
+            Ui.Run(() => item.Dispose());
+        }
+
+        [Fact]
         public void DriverIsAddedWithTabSeparatedChannelsAndDeleted()
         {
             Sched.Configure();
@@ -97,6 +116,64 @@ namespace Tests
             Assert.StartsWith("下記ドライバを削除します。", box());
             Assert.DoesNotContain(Sched.Rows("dataGridViewDriver"), r => (string)r["ColumnName"] == "SampleC");
             Assert.DoesNotContain(Sched.Rows("dataGridViewChannel"), r => (string)r["ColumnIndex"] == "SampleC");
+        }
+
+        [Fact]
+        public void DriverDialogChecksItsFieldsAndKeepsTheArgumentsOnEdit()
+        {
+            Sched.Configure();
+            string folder = Repo.Output("stubs/recorder");
+            string dll = Path.Combine(folder, "BonDriver_SampleA.dll"), ch2 = Path.Combine(folder, "BonDriver_SampleA.ch2");
+            ScheduleFormDriver driver = Open<ScheduleFormDriver>("NewScheduleDriver");
+            Func<string, string, string, string> ok = delegate(string _name, string _dll, string _ch2)
+            {
+                Ui.Run(delegate
+                {
+                    ((TextBox)Priv.Get(driver, "textBoxDrvName")).Text = _name;
+                    ((TextBox)Priv.Get(driver, "textBoxDrvPath")).Text = _dll;
+                    ((TextBox)Priv.Get(driver, "textBoxChPath")).Text = _ch2;
+                });
+                Func<string> box = Ui.Answer("OK");
+                Click(driver, "buttonOK");
+                return box();
+            };
+            Assert.Equal("登録名を記入して下さい！", ok("", dll, ch2));
+            Assert.Equal("ドライバが見つかりません！", ok("SampleC", Path.Combine(folder, "none.dll"), ch2));
+            Assert.Equal("チャンネルファイルが見つかりません！", ok("SampleC", dll, Path.Combine(folder, "none.ch2")));
+            Assert.StartsWith("同じ名前を設定する事はできません！", ok("SampleA", dll, ch2));
+            Ui.Run(() => driver.Dispose());
+
+            // A channel file that has gone is reported when the channel tab is filled.
+            Func<string> missing = Ui.Answer("OK");
+            Ui.Run(() => Sched.Form.OnUpdateDriver(-1, "SampleM", dll, Path.Combine(folder, "gone.ch2"), "/rec", 1, 5));
+            Assert.StartsWith("チャンネルファイルが見つかりません！", missing());
+            Func<string> question = Ui.Answer("OK");
+            Sched.Call("DelDriverUpdate", Sched.Rows("dataGridViewDriver").Count - 1);
+            question();
+
+            // Editing keeps the save folder's path whole, through the option dialog too.
+            string argv = RecordingTests.Driver(0, "ColumnArgument");
+            Ui.Run(delegate
+            {
+                Sched.Control<DataGridView>("dataGridViewDriver").Rows[0].Selected = true;
+                Priv.Call(Sched.Form, "EditScheduleDriver");
+            });
+            driver = Application.OpenForms.OfType<ScheduleFormDriver>().First();
+            Assert.Equal(Sched.RecFolder, Ui.Run(() => ((TextBox)Priv.Get(driver, "textBoxSavePath")).Text));
+            Ui.Post(delegate
+            {
+                DataGridView options = (DataGridView)Priv.Get(driver, "dataGridViewOptArgv");
+                options.ClearSelection();
+                options.Rows[options.Rows.Count - 1].Selected = true;
+                Priv.Call(driver, "toolStripMenuItemDrvUpdate_Click", null, EventArgs.Empty);
+            });
+            ScheduleFormDriverOption option = null;
+            Assert.True(Ui.WaitFor(() => (option = Application.OpenForms.OfType<ScheduleFormDriverOption>().FirstOrDefault()) != null, 10));
+            Assert.StartsWith("/recfile \"" + Sched.RecFolder, Ui.Run(() => ((TextBox)Priv.Get(option, "textBoxArgv")).Text));
+            Click(option, "buttonOK");
+            Click(driver, "buttonOK");
+            Assert.True(driver.IsDisposed);
+            Assert.Equal(argv, RecordingTests.Driver(0, "ColumnArgument"));
         }
 
         [Fact]

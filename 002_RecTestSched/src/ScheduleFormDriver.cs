@@ -71,10 +71,10 @@ namespace RecTestSched
             // Existing rows are cleared first, so loading replaces the list instead of merging
             // into it.
             this.dataGridViewOptArgv.Rows.Clear();
-            // The line is split on '/' and then on spaces, so "/recfile \"x.ts\" /sid 1" gives the
-            // rows (recfile, "\"x.ts\"") and (sid, "1"). The empty piece before the first '/' is
-            // dropped by the General.IsStringValue check.
-            string[] option = _argv.Trim().Split(new char[] { '/' });
+            // The line is split on each '/' that starts a switch and then on spaces, so
+            // "/recfile \"/x.ts\" /sid 1" gives the rows (recfile, "\"/x.ts\"") and (sid, "1"). The
+            // empty piece before the first '/' is dropped by the General.IsStringValue check.
+            string[] option = System.Text.RegularExpressions.Regex.Split(_argv.Trim(), @"(?:^|\s)/");
             foreach (string line in option)
             {
                 string[] items = line.Trim().Split(new char[] { ' ' });

@@ -70,9 +70,9 @@ namespace RecTestSched {
 				return;
 			}
 
-			// Splitting on '/' yields one piece per switch plus a leading empty piece. For
-			// example, "/ch 5 /rec" becomes "", "ch 5 ", "rec".
-			string[] args = this.textBoxArgv.Text.Trim().Split('/');
+			// Splitting on each '/' that starts a switch yields one piece per switch plus a
+			// leading empty piece. For example, "/ch 5 /rec" becomes "", "ch 5", "rec".
+			string[] args = System.Text.RegularExpressions.Regex.Split(this.textBoxArgv.Text.Trim(), @"(?:^|\s)/");
 
 			foreach (string arg in args) {
 				// The first word is the switch name and the rest are its values. Repeated spaces
