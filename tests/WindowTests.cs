@@ -36,6 +36,16 @@ namespace Tests
             });
         }
 
+        static void FillDriver(ScheduleFormDriver _driver, string _name, string _dll, string _ch2)
+        {
+            Ui.Run(delegate
+            {
+                ((TextBox)Priv.Get(_driver, "textBoxDrvName")).Text = _name;
+                ((TextBox)Priv.Get(_driver, "textBoxDrvPath")).Text = _dll;
+                ((TextBox)Priv.Get(_driver, "textBoxChPath")).Text = _ch2;
+            });
+        }
+
         [Fact]
         public void BookingsAreCheckedSavedAndReadBack()
         {
@@ -96,12 +106,7 @@ namespace Tests
             Sched.Configure();
             string folder = Repo.Output("stubs/recorder");
             ScheduleFormDriver driver = Open<ScheduleFormDriver>("NewScheduleDriver");
-            Ui.Run(delegate
-            {
-                ((TextBox)Priv.Get(driver, "textBoxDrvName")).Text = "SampleC";
-                ((TextBox)Priv.Get(driver, "textBoxDrvPath")).Text = Path.Combine(folder, "BonDriver_SampleA.dll");
-                ((TextBox)Priv.Get(driver, "textBoxChPath")).Text = Path.Combine(folder, "BonDriver_SampleA.ChSet.txt");
-            });
+            FillDriver(driver, "SampleC", Path.Combine(folder, "BonDriver_SampleA.dll"), Path.Combine(folder, "BonDriver_SampleA.ChSet.txt"));
             Click(driver, "buttonOK");
 
             var added = Sched.Rows("dataGridViewDriver").Last();
@@ -127,12 +132,7 @@ namespace Tests
             ScheduleFormDriver driver = Open<ScheduleFormDriver>("NewScheduleDriver");
             Func<string, string, string, string> ok = delegate(string _name, string _dll, string _ch2)
             {
-                Ui.Run(delegate
-                {
-                    ((TextBox)Priv.Get(driver, "textBoxDrvName")).Text = _name;
-                    ((TextBox)Priv.Get(driver, "textBoxDrvPath")).Text = _dll;
-                    ((TextBox)Priv.Get(driver, "textBoxChPath")).Text = _ch2;
-                });
+                FillDriver(driver, _name, _dll, _ch2);
                 Func<string> box = Ui.Answer("OK");
                 Click(driver, "buttonOK");
                 return box();
