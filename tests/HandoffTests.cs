@@ -130,10 +130,14 @@ namespace Tests
                 Assert.True(Ui.WaitFor(() => Booked("監視の番組", "テスト放送", start.AddSeconds(-10), 31), 20), "watched booking");
                 Assert.False(File.Exists(file));
                 Assert.False(form.IsDisposed);
+
+                // Closing the window ends the watch.
+                Ui.Run(() => form.Close());
+                Assert.Null(Watcher.myWatcher);
             }
             finally
             {
-                Ui.Run(delegate { form.myWatcher.Dispose(); form.Dispose(); });
+                Ui.Run(() => form.Dispose());
             }
         }
     }

@@ -17,6 +17,13 @@ namespace RecTestSchediEPG
             {
                 components.Dispose();
             }
+            // The folder watch ends with the window, as buttonWatch_Click ends it, before the
+            // runtime finalizes the watcher at exit.
+            if (disposing && myWatcher != null)
+            {
+                myWatcher.Dispose();
+                myWatcher = null;
+            }
             base.Dispose(disposing);
         }
 
