@@ -106,7 +106,12 @@ namespace Tests
             Sched.Configure();
             string folder = Repo.Output("stubs/recorder");
             ScheduleFormDriver driver = Open<ScheduleFormDriver>("NewScheduleDriver");
-            FillDriver(driver, "SampleC", Path.Combine(folder, "BonDriver_SampleA.dll"), Path.Combine(folder, "BonDriver_SampleA.ChSet.txt"));
+            // The channel file as its picker stores one from the recorder's folder: without the folder,
+            // while the host runs in another folder.
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Repo.NewFolder();
+            FillDriver(driver, "SampleC", Path.Combine(folder, "BonDriver_SampleA.dll"), "BonDriver_SampleA.ChSet.txt");
+            Func<string> notFound = Ui.Answer("OK");
             Click(driver, "buttonOK");
 
             var added = Sched.Rows("dataGridViewDriver").Last();
@@ -115,6 +120,15 @@ namespace Tests
             var channels = Sched.Rows("dataGridViewChannel").Where(r => (string)r["ColumnIndex"] == "SampleC").ToList();
             Assert.Equal(new[] { "テスト総合 1 13 32736", "テスト放送 3 15 32738" },
                 channels.Select(r => r["ColumnChName"] + " " + r["ColumnRemoconID"] + " " + r["ColumnChannelID"] + " " + r["ColumnTSID"]));
+
+            // Saved, and kept with its channels at the next start.
+            Sched.Call("ExportConfig");
+            Sched.Call("ExportSchedule");
+            Assert.True((bool)Sched.Call("LoadingConfig"));
+            Assert.Equal("BonDriver_SampleA.ChSet.txt", Sched.Rows("dataGridViewDriver").Last()["ColumnChannel"]);
+            Assert.Equal(2, Sched.Rows("dataGridViewChannel").Count(r => (string)r["ColumnIndex"] == "SampleC"));
+            Assert.Null(notFound());
+            Environment.CurrentDirectory = cwd;
 
             Func<string> box = Ui.Answer("OK");
             Assert.True((bool)Sched.Call("DelDriverUpdate", Sched.Rows("dataGridViewDriver").Count - 1));

@@ -354,7 +354,7 @@ namespace RecTestSched
                                     msgError = "ドライバが見つかりません！" + Environment.NewLine + Environment.NewLine + strName + Environment.NewLine + strQuery + Environment.NewLine;
                                     MessageBox.Show(msgError, "失敗", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
                                 }
-                                if (!File.Exists(strChplst))
+                                if (!File.Exists(ChannelFilePath(strChplst)))
                                 {
                                     bOK = false;
                                     msgError = "チャンネルファイルが見つかりません！" + Environment.NewLine + Environment.NewLine + strName + Environment.NewLine + strChplst + Environment.NewLine;

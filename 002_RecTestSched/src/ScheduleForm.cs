@@ -593,7 +593,7 @@ namespace RecTestSched
 			foreach (DataGridViewRow driverRow in dataGridViewDriver.Rows)
 			{
 				bool ret = false;
-				string so = General.ToString(driverRow.Cells, ColumnChannel);
+				string so = ChannelFilePath(General.ToString(driverRow.Cells, ColumnChannel));
 
 				if (File.Exists(so))
 				{
@@ -615,6 +615,16 @@ namespace RecTestSched
 			OnUpdateChannel(driverList);
 			driverList.Clear();
 			driverList = null;
+		}
+		/// <summary>
+		/// The driver dialog stores a channel file picked in the recorder's folder without that
+		/// folder, so such a path is read from the recorder's folder; a full path stays as it is.
+		/// </summary>
+		private string ChannelFilePath(string _path)
+		{
+			if (!General.IsStringValue(myRecExecPath))
+				_path = Path.Combine(Path.GetDirectoryName(myRecExecPath), _path);
+			return _path;
 		}
 		private string FolderSelectDialog()
 		{

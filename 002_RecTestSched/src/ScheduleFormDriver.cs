@@ -269,10 +269,11 @@ namespace RecTestSched
                     // full paths.
                     string folder = Path.GetDirectoryName(textBoxDrvPath.Text);
                     string folder2 = Path.GetDirectoryName(path2);
-                    if (this.myExecPath != "")
+                    if (this.myExecPath != "" && path2.StartsWith(this.myExecPath))
                     {
                         // The base folder is cut off to store a relative path. With base
-                        // "C:\\Rec", the path "C:\\Rec\\ch\\a.ch2" becomes "ch\\a.ch2".
+                        // "C:\\Rec", the path "C:\\Rec\\ch\\a.ch2" becomes "ch\\a.ch2". A path
+                        // outside the base stays whole.
                         path2 = path2.Replace(this.myExecPath, "");
                         if (path2[0] == '\\' || path2[0] == '/')
                             path2 = path2.Substring(1);
