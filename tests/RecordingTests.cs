@@ -48,7 +48,7 @@ namespace Tests
             Ui.Run(delegate
             {
                 Sched.Control<TextBox>("textBoxStartExePath").Text = "/bin/sh";
-                Sched.Control<TextBox>("textBoxStartExeArgv").Text = "-c \"echo {second} {sid} {driver} {station} > '" + folder + "/start.txt'\"";
+                Sched.Control<TextBox>("textBoxStartExeArgv").Text = "-c \"echo {second} {sid} {driver} {station} {ch} {rch} > '" + folder + "/start.txt'\"";
                 Sched.Control<TextBox>("textBoxEndExePath").Text = "/bin/sh";
                 Sched.Control<TextBox>("textBoxEndExeArgv").Text = "-c \"echo {title} {uid} > '" + folder + "/end.txt'\"";
             });
@@ -69,7 +69,7 @@ namespace Tests
             Assert.Equal(new[] { "準備中", "録画中", "録画完了" }, seen);
             Assert.True(new FileInfo(moved).Length > 0);
             Assert.Empty(Directory.GetFiles(Sched.RecFolder));
-            Assert.Equal("71 1032 BonDriver_SampleA.dll テスト教育", File.ReadAllText(Path.Combine(folder, "start.txt")).Trim());
+            Assert.Equal("71 1032 BonDriver_SampleA.dll テスト教育 14 2", File.ReadAllText(Path.Combine(folder, "start.txt")).Trim());
             Assert.True(Ui.WaitFor(() => File.Exists(Path.Combine(folder, "end.txt")), 5));
             Assert.Equal("録画テスト recjob00001", File.ReadAllText(Path.Combine(folder, "end.txt")).Trim());
             SetDriver(0, wizardArgv, 1, 5);

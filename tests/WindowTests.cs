@@ -101,6 +101,32 @@ namespace Tests
         }
 
         [Fact]
+        public void HandBookingsAtTheSameMinuteOverlap()
+        {
+            Sched.Configure();
+            // Both dialogs start at the same next-but-five minute.
+            while (DateTime.Now.Second >= 58) { System.Threading.Thread.Sleep(200); }
+            Func<ScheduleFormItem> item = delegate
+            {
+                ScheduleFormItem i = Open<ScheduleFormItem>("NewScheduleItem");
+                Ui.Run(delegate
+                {
+                    ((TextBox)Priv.Get(i, "textBoxTitle")).Text = "同じ分";
+                    ((ComboBox)Priv.Get(i, "comboBoxCh")).SelectedItem = "テスト総合";
+                    ((NumericUpDown)Priv.Get(i, "numericUpDownLength")).Value = 1;
+                });
+                return i;
+            };
+            Click(item(), "buttonOK");
+            Func<string> box = Ui.Answer("Yes");
+            Click(item(), "buttonOK");
+            Assert.StartsWith("予約時間が重複しています。", box());
+            var rows = Sched.Rows("dataGridViewSchedule").Where(r => (string)r["ColumnTitle"] == "同じ分").ToList();
+            Assert.Single(rows);
+            Ui.Run(() => Sched.Form.OnUnloadSchedule("", (string)rows[0]["ColumnUID"]));
+        }
+
+        [Fact]
         public void DriverIsAddedWithTabSeparatedChannelsAndDeleted()
         {
             Sched.Configure();

@@ -123,7 +123,7 @@ namespace RecTestSched
         {
             _time = _time.AddMilliseconds((double)(1000 - _time.Millisecond));
             _time = _time.AddSeconds((double)(60 - _time.Second));
-            return _time;
+            return _time.AddTicks(-(_time.Ticks % TimeSpan.TicksPerMinute));
         }
 
         public static int ToInt32(object _obj)

@@ -879,8 +879,8 @@ namespace RecTestSched
 		/// example, 2024-03-05 21:30:00 gives "240305" and "213000". Empty values remove their
 		/// option word as described in CheckArgumentText.
 		/// </summary>
-		private string ReplaceArgumentText(string _cmd, string _driver, string _chsp, string _ch,
-										   string _rch, string _sid, string _nid, string _tsid,
+		private string ReplaceArgumentText(string _cmd, string _driver, string _chsp, string _rch,
+										   string _ch, string _sid, string _nid, string _tsid,
 										   string _station, string _minutes, string _second, string _delay, string _uid,
 										   string _title, string _did, DateTime _date, string _thumb)
 		{
