@@ -79,6 +79,11 @@ namespace Tests
                 Ui.Run(() => Sched.Form.OnUpdateSchedule("通知番組", "tweet000001", "テスト総合", start, 30, "", "", false));
                 Sched.Call("RequestTwitterSchedule", Sched.Booking("tweet000001"));
                 Assert.NotNull(WaitLine(service, "status: 通知番組(テスト総合)◎19:00からはじまるよ！", 15));
+                // The end notice carries the save disk's free space.
+                Ui.Run(() => Sched.Control<CheckBox>("checkBoxTweetEnd").Checked = true);
+                Sched.Call("RequestTwitterFinish", Sched.Booking("tweet000001"), Sched.RecFolder);
+                Ui.Run(() => Sched.Control<CheckBox>("checkBoxTweetEnd").Checked = false);
+                Assert.NotNull(WaitLine(service, "status: 通知番組◎録画が終了しました！ 録画HDD(/:)の残り", 15));
                 Ui.Run(() => Sched.Form.OnUnloadSchedule("", "tweet000001"));
 
                 // The token is saved with the settings and read back.

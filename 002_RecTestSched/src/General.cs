@@ -314,8 +314,8 @@ namespace RecTestSched
         }
 
         /// <summary>
-        /// Returns the upper-case drive letter of a path, or "" for paths without a drive letter or
-        /// on error.
+        /// Returns the upper-case drive letter of a path, the root "/" where paths have no drive
+        /// letters (Unix), or "" for other paths without a drive letter or on error.
         /// </summary>
         public static string GetRootMount(string _path)
         {
@@ -326,6 +326,7 @@ namespace RecTestSched
                         return _root.ToUpper().Substring(0,1);
                     }
                 }
+                if(_root == "/") { return _root; }
             }
             catch(Exception _e) { OutputString(_e.StackTrace, _e.Message); }
             return "";
