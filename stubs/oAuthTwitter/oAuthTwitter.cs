@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Web;
@@ -90,6 +91,29 @@ namespace CodingTheTweet
             List<string> header = new List<string>();
             foreach (KeyValuePair<string, string> pair in oauth) { header.Add(Encode(pair.Key) + "=\"" + Encode(pair.Value) + "\""); }
 
+            // Plain http goes over a blocking socket: Mono's HttpWebRequest now and then misses the
+            // end of an answer that arrives with the closing of the connection, and then waits
+            // until its time-out.
+            Uri uri = new Uri(url);
+            if (uri.Scheme == "http")
+            {
+                byte[] form = Encoding.ASCII.GetBytes(_method == Method.POST ? _postData : "");
+                byte[] head = Encoding.ASCII.GetBytes(_method + " " + uri.PathAndQuery + " HTTP/1.0\r\nHost: " + uri.Authority
+                    + "\r\nAuthorization: OAuth " + string.Join(",", header.ToArray())
+                    + "\r\nContent-Type: application/x-www-form-urlencoded\r\nContent-Length: " + form.Length + "\r\n\r\n");
+                using (TcpClient tcp = new TcpClient(uri.Host, uri.Port))
+                using (NetworkStream net = tcp.GetStream())
+                using (StreamReader reader = new StreamReader(net, Encoding.UTF8))
+                {
+                    net.Write(head, 0, head.Length);
+                    net.Write(form, 0, form.Length);
+                    string answer = reader.ReadToEnd();
+                    int split = answer.IndexOf("\r\n\r\n");
+                    string status = answer.Split('\r')[0];
+                    if (split < 0 || int.Parse(status.Split(' ')[1]) >= 400) { throw new WebException("the service answered " + status); }
+                    return answer.Substring(split + 4);
+                }
+            }
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = _method.ToString();
             request.Headers.Add("Authorization", "OAuth " + string.Join(",", header.ToArray()));
