@@ -25,13 +25,14 @@ namespace Tests
             Ui.Run(() => ((Button)Priv.Get(_form, _button)).PerformClick());
         }
 
-        static void FillItem(ScheduleFormItem _item, string _title, string _channel, DateTime _start, int _minutes)
+        /// <summary>Without a start, the dialog keeps the one it opened with.</summary>
+        static void FillItem(ScheduleFormItem _item, string _title, string _channel, DateTime? _start, int _minutes)
         {
             Ui.Run(delegate
             {
                 ((TextBox)Priv.Get(_item, "textBoxTitle")).Text = _title;
                 ((ComboBox)Priv.Get(_item, "comboBoxCh")).SelectedItem = _channel;
-                ((DateTimePicker)Priv.Get(_item, "dateTimeSchedule")).Value = _start;
+                if (_start != null) { ((DateTimePicker)Priv.Get(_item, "dateTimeSchedule")).Value = _start.Value; }
                 ((NumericUpDown)Priv.Get(_item, "numericUpDownLength")).Value = _minutes;
             });
         }
@@ -109,12 +110,7 @@ namespace Tests
             Func<ScheduleFormItem> item = delegate
             {
                 ScheduleFormItem i = Open<ScheduleFormItem>("NewScheduleItem");
-                Ui.Run(delegate
-                {
-                    ((TextBox)Priv.Get(i, "textBoxTitle")).Text = "同じ分";
-                    ((ComboBox)Priv.Get(i, "comboBoxCh")).SelectedItem = "テスト総合";
-                    ((NumericUpDown)Priv.Get(i, "numericUpDownLength")).Value = 1;
-                });
+                FillItem(i, "同じ分", "テスト総合", null, 1);
                 return i;
             };
             Click(item(), "buttonOK");

@@ -90,6 +90,7 @@ namespace CodingTheTweet
 
             List<string> header = new List<string>();
             foreach (KeyValuePair<string, string> pair in oauth) { header.Add(Encode(pair.Key) + "=\"" + Encode(pair.Value) + "\""); }
+            string authorization = "OAuth " + string.Join(",", header.ToArray());
 
             // Plain http goes over a blocking socket: Mono's HttpWebRequest now and then misses the
             // end of an answer that arrives with the closing of the connection, and then waits
@@ -99,7 +100,7 @@ namespace CodingTheTweet
             {
                 byte[] form = Encoding.ASCII.GetBytes(_method == Method.POST ? _postData : "");
                 byte[] head = Encoding.ASCII.GetBytes(_method + " " + uri.PathAndQuery + " HTTP/1.0\r\nHost: " + uri.Authority
-                    + "\r\nAuthorization: OAuth " + string.Join(",", header.ToArray())
+                    + "\r\nAuthorization: " + authorization
                     + "\r\nContent-Type: application/x-www-form-urlencoded\r\nContent-Length: " + form.Length + "\r\n\r\n");
                 using (TcpClient tcp = new TcpClient(uri.Host, uri.Port))
                 using (NetworkStream net = tcp.GetStream())
@@ -116,7 +117,7 @@ namespace CodingTheTweet
             }
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = _method.ToString();
-            request.Headers.Add("Authorization", "OAuth " + string.Join(",", header.ToArray()));
+            request.Headers.Add("Authorization", authorization);
             if (_method == Method.POST)
             {
                 byte[] body = Encoding.ASCII.GetBytes(_postData);
