@@ -68,6 +68,17 @@ namespace Tests
             Assert.True(Config.GetInstance().Import());
             Assert.Equal(new[] { "局Ａ テスト放送 5 20", "局Ｂ テスト教育 0 0" },
                 Channel.List().Select(c => c.myiEPGStation + " " + c.myRecStation + " " + c.myAddStart + " " + c.myAddLength));
+
+            // A map beside the program that was used more recently replaces the one in the settings folder.
+            string beside = Repo.NewFolder(), saved = Path.Combine(Config.myAppPath, "iEPGSchedConfig.xml");
+            File.Move(saved, Path.Combine(beside, "iEPGSchedConfig.xml"));
+            File.WriteAllText(saved, "<Config><Channel><Entry><iEPG>古い局</iEPG><Station>テスト教育</Station></Entry></Channel></Config>");
+            File.SetLastAccessTime(saved, DateTime.Now.AddDays(-1));
+            Assert.True(General.Move(beside, Config.myAppPath, "iEPGSchedConfig.xml"));
+            Assert.False(File.Exists(Path.Combine(beside, "iEPGSchedConfig.xml")));
+            Channel.DelInstance();
+            Assert.True(Config.GetInstance().Import());
+            Assert.Equal(new[] { "局Ａ", "局Ｂ" }, Channel.List().Select(c => c.myiEPGStation));
         }
 
         [Fact]

@@ -44,6 +44,8 @@ namespace Tests
         {
             Sched.Configure();
             MapStation("別の局", "テスト教育");
+            Channel.Update("消えた局", "無い局", 0, 0);
+            Config.GetInstance().Export();
             DateTime start = DateTime.Today.AddDays(5).AddHours(18);
             Config.myOpenFile = BookingFileTests.Write(Repo.NewFolder(), BookingFileTests.Booking("未登録局", start, 45, "手で送る番組"));
             iEPGForm form = Ui.Run(delegate { iEPGForm f = new iEPGForm(); f.Show(); return f; });
@@ -52,7 +54,14 @@ namespace Tests
 
             Ui.Run(delegate
             {
-                Assert.Equal("未登録局", ((ComboBox)Priv.Get(form, "comboBoxStation")).Text);
+                ComboBox stations = (ComboBox)Priv.Get(form, "comboBoxStation");
+                Assert.Equal("未登録局", stations.Text);
+                // A station mapped to a channel the scheduler no longer has keeps its place; the channel is cleared.
+                stations.SelectedItem = "別の局";
+                stations.SelectedItem = "消えた局";
+                Assert.Equal("消えた局", stations.Text);
+                Assert.Equal(-1, channels.SelectedIndex);
+                stations.SelectedItem = "未登録局";
                 channels.SelectedItem = "テスト放送";
                 ((Button)Priv.Get(form, "buttonOK")).PerformClick();
             });

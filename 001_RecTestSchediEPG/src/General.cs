@@ -28,12 +28,7 @@ namespace RecTestSchediEPG
         // DateTimeの秒数以下を0にする
         public static DateTime PureTime(DateTime _time)
         {
-            // The result is not truncated. The time moves forward to the start of the next minute,
-            // even when it was already on a minute boundary. For example, 10:00:30.250 gives
-            // 10:01:00.000.
-            _time = _time.AddMilliseconds(1000 - _time.Millisecond);
-            _time = _time.AddSeconds(60 - _time.Second);
-            return _time;
+            return _time.AddTicks(-(_time.Ticks % TimeSpan.TicksPerMinute));
         }
 
         // int型はObject型付に変換する
@@ -210,9 +205,8 @@ namespace RecTestSchediEPG
                         DateTime _old2 = System.IO.File.GetLastAccessTime(_newpath);
                         if (_now > _old2)
                         {
-                            // Throws when the destination exists. The outer catch then returns
-                            // false and both files are left in place.
-                            System.IO.File.Move(_oldpath, _newpath);
+                            // Overwrites the destination; the source is removed below.
+                            System.IO.File.Copy(_oldpath, _newpath, true);
                         }
                         else
                         {

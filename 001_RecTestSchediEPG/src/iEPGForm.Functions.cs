@@ -308,8 +308,8 @@ namespace RecTestSchediEPG
 
         internal void ClearRecStation()
         {
-            comboBoxStation.SelectedIndex = -1;
-            comboBoxStation.Text = "";
+            comboBoxRecCh.SelectedIndex = -1;
+            comboBoxRecCh.Text = "";
             numericUpDownAddStart.Value = -10;
             numericUpDownAddLength.Value = 10;
         }

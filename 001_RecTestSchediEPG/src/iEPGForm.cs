@@ -106,6 +106,7 @@ namespace RecTestSchediEPG
                 // overwritten afterwards.
                 beRecvChannel = false;
                 int ret = SendMessage(Config.myWindowHandle, WM_COPYDATA, (IntPtr)iEPG_DATA, ref iCds);
+                Marshal.FreeHGlobal(iCds.lpData);
 
                 // 応答を待つ
                 if (ret == 0)

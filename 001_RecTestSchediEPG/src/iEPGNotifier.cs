@@ -291,7 +291,8 @@ namespace RecTestSchediEPG
             {
                 case "Channel":
                 {
-                    if (this.InportConfigChannel(_xml))
+                    // An empty list is written as <Channel />, which has no end tag to wait for.
+                    if (_xml.IsEmptyElement || this.InportConfigChannel(_xml))
                     {
                         return true;
                     }
