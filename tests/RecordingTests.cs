@@ -165,6 +165,19 @@ namespace Tests
             Assert.Equal(0, shift(10, at.AddSeconds(20)));
             Assert.Equal(-10, shift(-5, at.AddSeconds(2)));
             Assert.Equal(0, shift(0, at));
+
+            // Neither a refused second recorder of the same UID nor an ended one takes the live one's entry when collected.
+            Action abandon = delegate
+            {
+                Assert.ThrowsAny<Exception>(() => new RecorderMain("shift000001", at, "/bin/true", "/tmp", "", "", "Normal", false, false, "", "", "", "", "", "", "", ""));
+                General.OnExit();
+                new RecorderMain("shift000001", at, "/bin/true", "/tmp", "", "", "Normal", false, false, "", "", "", "", "", "", "", "").Dispose();
+            };
+            abandon();
+            RecorderMain live = new RecorderMain("shift000001", at, "/bin/true", "/tmp", "", "", "Normal", false, false, "", "", "", "", "", "", "", "");
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Same(live, General.GetRecorderTable()["shift000001"]);
             General.OnExit();
             Ui.Run(() => Priv.Call(Sched.Form, "CheckSiftTimeText"));
         }

@@ -119,7 +119,10 @@ namespace Tests
             new RecorderMain("pending0001", DateTime.Now.AddDays(1), "/bin/true", "/tmp", "", "", "Normal",
                 false, false, "", "", "", "", "", "", "", "");
             File.Delete(Path.Combine(Sched.AppPath, "RecTestConfig.xml"));
+            // The booking dialog, still open, is closed with the rest.
+            ScheduleFormItem item = Ui.Run(delegate { Priv.Call(Sched.Form, "NewScheduleItem"); return Application.OpenForms.OfType<ScheduleFormItem>().First(); });
             Ui.Run(() => plugin.Exit());
+            Assert.True(item.IsDisposed);
             Assert.Empty(General.GetRecorderTable());
             Assert.True(File.Exists(Path.Combine(Sched.AppPath, "RecTestConfig.xml")));
         }

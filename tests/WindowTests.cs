@@ -250,6 +250,20 @@ namespace Tests
                 Sched.Control<TextBox>("textBoxStartExePath").Text = "";
                 Sched.Control<CheckBox>("checkBoxLog").Checked = false;
             });
+
+            // A recorder that has gone fails the load, and the drivers after it are still read.
+            string config = Path.Combine(Sched.AppPath, "RecTestConfig.xml"), good = File.ReadAllText(config);
+            int drivers = Sched.Rows("dataGridViewDriver").Count;
+            XDocument gone = XDocument.Parse(good);
+            gone.Root.Element("RecPath").Element("Entry").Value = "/nonexistent/recorder.exe";
+            gone.Save(config);
+            Func<string> missing = Ui.Answer("OK");
+            Ui.Post(() => Priv.Call(Sched.Form, "LoadingConfig"));
+            Assert.Equal("実行ファイルが見つかりません！", missing());
+            Assert.StartsWith("定義ファイルの読み込みに失敗しました。", Ui.Answer("OK")());
+            Assert.Equal(drivers, Sched.Rows("dataGridViewDriver").Count);
+            File.WriteAllText(config, good);
+            Assert.True((bool)Sched.Call("LoadingConfig"));
         }
     }
 }

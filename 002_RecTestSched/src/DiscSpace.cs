@@ -55,7 +55,7 @@ namespace RecTestSched
         /// </summary>
         internal void Initialize()
         {
-            if(myDrive == null) { myDrive = new Hashtable(); }
+            if(myDrive == null) { myDrive = Hashtable.Synchronized(new Hashtable()); }
             if(myTimer == null) {
                 TimerCallback _cb = new TimerCallback(this.TimerProc);
                 myTimer = new Timer(_cb, null, TIMER_CHECK_UPDATE, TIMER_CHECK_UPDATE);
@@ -135,7 +135,10 @@ namespace RecTestSched
             General.TimerPause(myTimer);
             Hashtable _full = new Hashtable();
             _full.Clear();
-            foreach(string _drv in myDrive.Keys) {
+            // Add and GetTweetMessage write on other threads, so the keys are copied under the table's lock.
+            ArrayList _keys;
+            lock(myDrive.SyncRoot) { _keys = new ArrayList(myDrive.Keys); }
+            foreach(string _drv in _keys) {
                 long _free = GetFreeSpaceFromDrive(_drv);
                 if(_free < 0) { continue; }
                 // Below 1 GiB a warning is posted only when space fell more than 200 MiB since the

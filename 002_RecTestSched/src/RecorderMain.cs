@@ -85,6 +85,7 @@ namespace RecTestSched
 		public void Dispose()
 		{
 			this.Release();
+			GC.SuppressFinalize(this);
 		}
 
 		//解放処理
@@ -92,8 +93,9 @@ namespace RecTestSched
 		{
 			this.TimerStop();
 			try{
-				// Removing the entry lets the same UID be booked again.
-				if(General.GetRecorderTable().ContainsKey(myUID)){
+				// Removing the entry lets the same UID be booked again; another recorder's entry
+				// under the same UID stays.
+				if(General.GetRecorderTable()[myUID]==this){
 					General.GetRecorderTable().Remove(myUID);
 				}
 			}

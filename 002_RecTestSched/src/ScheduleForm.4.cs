@@ -127,14 +127,12 @@ namespace RecTestSched
                         if (_xml.LocalName.Equals("Priority"))
                         {
                             iRecPrio = General.ToInt32(_xml.ReadString());
-                            // A priority below 0, or above the item count, falls back to 1. Note
-                            // that a value equal to Items.Count passes this check and is then used
-                            // as SelectedIndex.
+                            // A priority below 0, or past the last item, falls back to 1.
                             if (iRecPrio < 0)
                             {
                                 iRecPrio = 1;
                             }
-                            if (iRecPrio > comboBoxPriority.Items.Count)
+                            if (iRecPrio >= comboBoxPriority.Items.Count)
                             {
                                 iRecPrio = 1;
                             }
@@ -149,6 +147,7 @@ namespace RecTestSched
                             if (!File.Exists(strRecPath))
                             {
                                 MessageBox.Show("実行ファイルが見つかりません！", "失敗", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
+                                return false;
                             }
                             else
                             {
@@ -189,7 +188,7 @@ namespace RecTestSched
                             {
                                 iPrio = 1;
                             }
-                            if (iPrio > comboBoxStartExec.Items.Count)
+                            if (iPrio >= comboBoxStartExec.Items.Count)
                             {
                                 iPrio = 1;
                             }
@@ -242,7 +241,7 @@ namespace RecTestSched
                             {
                                 iPrio = 1;
                             }
-                            if (iPrio > comboBoxEndExec.Items.Count)
+                            if (iPrio >= comboBoxEndExec.Items.Count)
                             {
                                 iPrio = 1;
                             }
@@ -379,12 +378,12 @@ namespace RecTestSched
                                 }
 
                                 // The fields are cleared after every Entry so that one driver's
-                                // values do not carry over to the next. strProces is not cleared,
-                                // so an Entry that has no Process element reuses the previous one.
+                                // values do not carry over to the next.
                                 strName = "";
                                 strQuery = "";
                                 strChplst = "";
                                 strArgv = "";
+                                strProces = "";
                                 strAhead = "";
                                 break;
                             case "DriverList":

@@ -472,24 +472,25 @@ namespace RecTestSched
 
 		private void OnCloseAllWindow()
 		{
-			if ((myOAuthForm != null) && myOAuthForm.IsDisposed)
+			// Close runs each window's FormClosing handler, which clears its field.
+			if ((myOAuthForm != null) && !myOAuthForm.IsDisposed)
 			{
 				myOAuthForm.Close();
-				myOAuthForm.Dispose();
+				if (myOAuthForm != null) myOAuthForm.Dispose();
 				myOAuthForm = null;
 			}
 
-			if ((mySchFormItem != null) && mySchFormItem.IsDisposed)
+			if ((mySchFormItem != null) && !mySchFormItem.IsDisposed)
 			{
 				mySchFormItem.Close();
-				mySchFormItem.Dispose();
+				if (mySchFormItem != null) mySchFormItem.Dispose();
 				mySchFormItem = null;
 			}
 
-			if ((mySchFormDriver != null) && mySchFormDriver.IsDisposed)
+			if ((mySchFormDriver != null) && !mySchFormDriver.IsDisposed)
 			{
 				mySchFormDriver.Close();
-				mySchFormDriver.Dispose();
+				if (mySchFormDriver != null) mySchFormDriver.Dispose();
 				mySchFormDriver = null;
 			}
 		}
@@ -850,7 +851,7 @@ namespace RecTestSched
 								// When that word begins the string there is nothing before it to
 								// keep. Moving a on by one also drops the single character after
 								// the placeholder, normally its trailing space.
-								if (s > 1)
+								if (s > 0)
 									tmp = _cmd.Substring(0, s);
 								else a++;
 

@@ -45,11 +45,10 @@ namespace RecTestSched
                 // オプションの同値チェック
                 foreach (DataGridViewRow item in this.dataGridViewOptArgv.Rows)
                 {
-                    // The stored name is lowercased before the comparison, so _cmd matches only
-                    // when it is passed in lowercase. A match overwrites only the value and keeps
-                    // the row's position.
+                    // Both names are lowercased before the comparison. A match overwrites only the
+                    // value and keeps the row's position.
                     string row = General.ToString(item.Cells, this.ColumnIndex).ToLower();
-                    if (row == _cmd)
+                    if (row == _cmd.ToLower())
                     {
                         item.Cells[this.ColumnArgOption.Index].Value = _sub;
                         return;
@@ -251,7 +250,7 @@ namespace RecTestSched
             }
 
             if (!found)
-                RegistFileErrorMessage(path);
+                RegistFileErrorMessage(Path.ChangeExtension(path, ".ch2"));
         }
 
         private void buttonChPath_Click(object sender, EventArgs e)
@@ -269,12 +268,12 @@ namespace RecTestSched
                     // full paths.
                     string folder = Path.GetDirectoryName(textBoxDrvPath.Text);
                     string folder2 = Path.GetDirectoryName(path2);
-                    if (this.myExecPath != "" && path2.StartsWith(this.myExecPath))
+                    if (this.myExecPath != "" && path2.StartsWith(this.myExecPath) && "\\/".IndexOf(path2[this.myExecPath.Length]) >= 0)
                     {
                         // The base folder is cut off to store a relative path. With base
                         // "C:\\Rec", the path "C:\\Rec\\ch\\a.ch2" becomes "ch\\a.ch2". A path
-                        // outside the base stays whole.
-                        path2 = path2.Replace(this.myExecPath, "");
+                        // outside the base, "C:\\Rec2\\a.ch2" too, stays whole.
+                        path2 = path2.Substring(this.myExecPath.Length);
                         if (path2[0] == '\\' || path2[0] == '/')
                             path2 = path2.Substring(1);
                     }
@@ -292,8 +291,8 @@ namespace RecTestSched
                         if (result == DialogResult.OK)
                         {
                             textBoxChPath.Text = path2;
-                            found = true;
                         }
+                        found = true;
                     }
                     else
                     {
@@ -431,6 +430,7 @@ namespace RecTestSched
         {
             ScheduleFormDriverOption form = new ScheduleFormDriverOption(this, -1, "", "");
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void toolStripMenuItemDrvUpdate_Click(object sender, EventArgs e)
@@ -443,6 +443,7 @@ namespace RecTestSched
                 {
                     ScheduleFormDriverOption form = new ScheduleFormDriverOption(this, i, General.ToString(dataGridViewOptArgv.Rows[i].Cells, this.ColumnIndex), General.ToString(dataGridViewOptArgv.Rows[i].Cells, this.ColumnArgOption));
                     form.ShowDialog();
+                    form.Dispose();
                 }
             }
         }

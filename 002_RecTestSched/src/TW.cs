@@ -226,6 +226,7 @@ namespace RecTestSched
                 System.Security.Cryptography.RNGCryptoServiceProvider rng =
                     new System.Security.Cryptography.RNGCryptoServiceProvider();
                 rng.GetBytes(data);
+                rng.Dispose();
 
                 string str = "";
                 if (mySize == 0)
