@@ -152,7 +152,8 @@ namespace Tests
             Sched.Start();
             General.OnExit();
             DateTime at = DateTime.Now.AddDays(30);
-            new RecorderMain("shift000001", at, "/bin/true", "/tmp", "", "", "Normal", false, false, "", "", "", "", "", "", "", "");
+            Func<RecorderMain> recorder = () => new RecorderMain("shift000001", at, "/bin/true", "/tmp", "", "", "Normal", false, false, "", "", "", "", "", "", "", "");
+            recorder();
             Func<int, DateTime, int> shift = delegate(int _step, DateTime _date)
             {
                 return Ui.Run(delegate
@@ -169,12 +170,12 @@ namespace Tests
             // Neither a refused second recorder of the same UID nor an ended one takes the live one's entry when collected.
             Action abandon = delegate
             {
-                Assert.ThrowsAny<Exception>(() => new RecorderMain("shift000001", at, "/bin/true", "/tmp", "", "", "Normal", false, false, "", "", "", "", "", "", "", ""));
+                Assert.ThrowsAny<Exception>(() => recorder());
                 General.OnExit();
-                new RecorderMain("shift000001", at, "/bin/true", "/tmp", "", "", "Normal", false, false, "", "", "", "", "", "", "", "").Dispose();
+                recorder().Dispose();
             };
             abandon();
-            RecorderMain live = new RecorderMain("shift000001", at, "/bin/true", "/tmp", "", "", "Normal", false, false, "", "", "", "", "", "", "", "");
+            RecorderMain live = recorder();
             GC.Collect();
             GC.WaitForPendingFinalizers();
             Assert.Same(live, General.GetRecorderTable()["shift000001"]);

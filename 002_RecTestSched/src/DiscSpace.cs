@@ -135,7 +135,8 @@ namespace RecTestSched
             General.TimerPause(myTimer);
             Hashtable _full = new Hashtable();
             _full.Clear();
-            // Add and GetTweetMessage write on other threads, so the keys are copied under the table's lock.
+            // Add and GetTweetMessage write on other threads, so the keys are copied under the
+            // table's lock.
             ArrayList _keys;
             lock(myDrive.SyncRoot) { _keys = new ArrayList(myDrive.Keys); }
             foreach(string _drv in _keys) {

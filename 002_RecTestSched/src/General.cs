@@ -116,15 +116,12 @@ namespace RecTestSched
         }
 
         /// <summary>
-        /// Rounds up to the start of the next minute, e.g. 10:15:42.300 becomes 10:16:00.000; a
-        /// time already on a whole second still gains a full second first, and 10:15:59.300
-        /// becomes 10:16:00.000.
+        /// Rounds up to the start of the next minute, e.g. 10:15:42.300 and 10:15:59.300 become
+        /// 10:16:00.000; a time already on a whole minute moves on a full minute.
         /// </summary>
         public static DateTime PureTime(DateTime _time)
         {
-            _time = _time.AddMilliseconds((double)(1000 - _time.Millisecond));
-            _time = _time.AddSeconds((double)((60 - _time.Second) % 60));
-            return _time.AddTicks(-(_time.Ticks % TimeSpan.TicksPerMinute));
+            return _time.AddTicks(TimeSpan.TicksPerMinute - _time.Ticks % TimeSpan.TicksPerMinute);
         }
 
         public static int ToInt32(object _obj)

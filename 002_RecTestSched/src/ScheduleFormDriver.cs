@@ -273,9 +273,7 @@ namespace RecTestSched
                         // The base folder is cut off to store a relative path. With base
                         // "C:\\Rec", the path "C:\\Rec\\ch\\a.ch2" becomes "ch\\a.ch2". A path
                         // outside the base, "C:\\Rec2\\a.ch2" too, stays whole.
-                        path2 = path2.Substring(this.myExecPath.Length);
-                        if (path2[0] == '\\' || path2[0] == '/')
-                            path2 = path2.Substring(1);
+                        path2 = path2.Substring(this.myExecPath.Length + 1);
                     }
                     if (folder != folder2)
                     {
