@@ -180,7 +180,7 @@ namespace Tests
             GC.WaitForPendingFinalizers();
             Assert.Same(live, General.GetRecorderTable()["shift000001"]);
             General.OnExit();
-            Ui.Run(() => Priv.Call(Sched.Form, "CheckSiftTimeText"));
+            Ui.Run(() => Priv.Call(Sched.Form, "CheckShiftTimeText"));
         }
 
         [Fact]

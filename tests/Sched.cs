@@ -54,7 +54,7 @@ namespace Tests
                 ((TextBox)Priv.Get(wizard, "textBoxSavePath")).Text = RecFolder;
                 next();
                 next();
-                ((TextBox)Priv.Get(wizard, "textBoxRevMove")).Text = MoveFolder;
+                ((TextBox)Priv.Get(wizard, "textBoxRecMove")).Text = MoveFolder;
                 next();
                 ((CheckBox)Priv.Get(wizard, "checkBoxStep4Check")).Checked = true;
                 next();

@@ -78,7 +78,7 @@ namespace Tests
             Sched.Call("BackupSchedule");
             Assert.Equal(File.ReadAllText(file), File.ReadAllText(file + ".bak"));
             Sched.Call("ClearSchedule");
-            Assert.True((bool)Sched.Call("InportSchedule"));
+            Assert.True((bool)Sched.Call("ImportSchedule"));
             Assert.Contains(Sched.Rows("dataGridViewSchedule"), r => (string)r["ColumnTitle"] == "予約B" && (DateTime)r["ColumnDate"] == start.AddMinutes(10));
         }
 

@@ -87,7 +87,7 @@ namespace RecTestSched
         internal long GetFreeSpaceFromPath(string _path)
         {
             string _mnt = General.GetRootMount(_path);
-            if(General.IsStringValue(_mnt)) { return 0; }
+            if(General.IsNullOrBlank(_mnt)) { return 0; }
             long _free = GetFreeSpaceFromDrive(_mnt);
             // A failed query is reported as zero free bytes.
             if(_free < 0) { return 0; }
@@ -97,7 +97,7 @@ namespace RecTestSched
         internal string GetTweetMessage(string _path)
         {
             string _mnt = General.GetRootMount(_path);
-            if(General.IsStringValue(_mnt)) { return ""; }
+            if(General.IsNullOrBlank(_mnt)) { return ""; }
             long _free = GetFreeSpaceFromDrive(_mnt);
             if(_free < 0) { return ""; }
             try {
@@ -110,7 +110,7 @@ namespace RecTestSched
 
         internal void Add(string _path)
         {
-            string _mnt = General.GetRootMount(_path); if(General.IsStringValue(_mnt)) { return; }
+            string _mnt = General.GetRootMount(_path); if(General.IsNullOrBlank(_mnt)) { return; }
             long _free = GetFreeSpaceFromDrive(_mnt); if(_free < 0) { return; }
             try {
                 string _tw = "録画HDD(" + _mnt + ":)の残り" + General.ToDiskSizeString(_free) +"です";

@@ -235,7 +235,7 @@ namespace RecTestSched
             return _str;
         }
 
-        public static string ToWideSting(string _str)
+        public static string ToWideString(string _str)
         {
             string _ret = "";
             try {
@@ -302,7 +302,7 @@ namespace RecTestSched
         /// Returns true when the string is null, empty or only whitespace, and false when it has
         /// content.
         /// </summary>
-        public static bool IsStringValue(string _str)
+        public static bool IsNullOrBlank(string _str)
         {
             try {
                 if(_str != null && _str.Length > 0 && _str.Trim() != "") { return false; }
@@ -338,9 +338,9 @@ namespace RecTestSched
         {
             if(_station[0] == '{') {
                 string[] _didnid = _station.Split('}');
-                return _didnid[0] + "} " + ToWideSting(_didnid[1].Substring(1).Trim().ToUpper());
+                return _didnid[0] + "} " + ToWideString(_didnid[1].Substring(1).Trim().ToUpper());
             }
-            return ToWideSting(_station.Trim().ToUpper());
+            return ToWideString(_station.Trim().ToUpper());
         }
     }
 }

@@ -9,7 +9,7 @@ namespace RecTestSched
 		bool myRecording;
 		string myUID;
 		DateTime myDate;
-		string myStation;
+		string myDriver;
 		string myPath;
 		DiscSpinup myHddSpin;
 		Timer myTimer;
@@ -20,7 +20,7 @@ namespace RecTestSched
 		/// <summary>
 		/// コンストラクタ
 		/// </summary>
-		public RecorderMain(string _uid,DateTime _date,string _exec,string _dir,string _cmd,string _stt,string _prio,
+		public RecorderMain(string _uid,DateTime _date,string _exec,string _dir,string _cmd,string _driver,string _prio,
 							bool _spinup,bool _hddkill,
 							string _start_exec,string _start_dir,string _start_cmd,string _start_prio,
 							string _end_exec,string _end_dir,string _end_cmd,string _end_prio)
@@ -28,7 +28,7 @@ namespace RecTestSched
 			myRecording=false;
 			myUID=_uid;
 			myDate=_date;
-			myStation=_stt;
+			myDriver=_driver;
 
 			// CheckMe adds this instance to the recorder table when its UID is absent. When the
 			// UID is already there, the constructor throws before any process, spin-up or space
@@ -268,7 +268,7 @@ namespace RecTestSched
 				return;
 			}
 			myRecording=true;
-			ScheduleForm.GetInstance().OnUpdateRecording(myUID,myStation,myPath);
+			ScheduleForm.GetInstance().OnUpdateRecording(myUID,myDriver,myPath);
 			myExec.Execute(new EventHandler(OnProcessExited));
 		}
 		/// <summary>
@@ -286,7 +286,7 @@ namespace RecTestSched
 		//録画終了処理
 		internal void OnProcessExited(object sender,EventArgs e)
 		{
-			ScheduleForm.GetInstance().OnUpdateRecorded(myUID,myStation,myPath);
+			ScheduleForm.GetInstance().OnUpdateRecorded(myUID,myDriver,myPath);
 			if(myEndExec!=null){
 				myEndExec.Execute(null);
 				myEndExec.Dispose();

@@ -145,9 +145,9 @@ namespace RecTestSched
         }
 
         // クラウリング
-        private void DriverRowsAdd(string _name, string _drv, string _ch, string _arg, string _rec, string _ahe)
+        private void DriverRowsAdd(string _name, string _drv, string _ch, string _arg, string _rec, string _ahead)
         {
-            this.dataGridViewDriver.Rows.Add(new object[] { _name, _drv, _ch, _arg, _rec, _ahe });
+            this.dataGridViewDriver.Rows.Add(new object[] { _name, _drv, _ch, _arg, _rec, _ahead });
         }
         private void DriverRowsDel(int _index)
         {
@@ -166,14 +166,14 @@ namespace RecTestSched
                 General.OutputString(ex.StackTrace, ex.Message);
             }
         }
-        private void DriverRowsUpdate(DataGridViewCellCollection _cell, string _name, string _drv, string _ch, string _arg, string _rec, string _ahe)
+        private void DriverRowsUpdate(DataGridViewCellCollection _cell, string _name, string _drv, string _ch, string _arg, string _rec, string _ahead)
         {
             _cell[ColumnName.Index].Value = _name;
             _cell[ColumnDriver.Index].Value = _drv;
             _cell[ColumnChannel.Index].Value = _ch;
             _cell[ColumnArgument.Index].Value = _arg;
             _cell[ColumnProcess.Index].Value = _rec;
-            _cell[ColumnAhead.Index].Value = _ahe;
+            _cell[ColumnAhead.Index].Value = _ahead;
         }
 
         private void ChannelRowsAdd(string _driver, string _name, string _tune, string _rch, string _ch, string _cid, string _nid, string _tsid)
@@ -244,11 +244,11 @@ namespace RecTestSched
             for (int i = 0; i < this.dataGridViewSchedule.Rows.Count; i++)
             {
                 DataGridViewRow dataGridViewRow = this.dataGridViewSchedule.Rows[i];
-                string a;
+                string status;
                 // Only rows whose status cell is one of these two Japanese status strings are
                 // candidates for removal; rows in any other state, including an empty status,
                 // always stay.
-                if ((a = General.ToString(dataGridViewRow.Cells, ColumnStatus)) != null && (a == "録画失敗" || a == "録画完了"))
+                if ((status = General.ToString(dataGridViewRow.Cells, ColumnStatus)) != null && (status == "録画失敗" || status == "録画完了"))
                 {
                     DateTime dateTime = General.ToDateTime(General.ToString(dataGridViewRow.Cells, ColumnDate));
                     dateTime = dateTime.AddMinutes((double)General.ToInt32(dataGridViewRow.Cells, ColumnLength));
@@ -269,8 +269,8 @@ namespace RecTestSched
             for (int i = 0; i < this.dataGridViewSchedule.Rows.Count; i++)
             {
                 DataGridViewRow dataGridViewRow = this.dataGridViewSchedule.Rows[i];
-                string a;
-                if ((a = General.ToString(dataGridViewRow.Cells, ColumnStatus)) != null && (a == "録画失敗" || a == "録画完了"))
+                string status;
+                if ((status = General.ToString(dataGridViewRow.Cells, ColumnStatus)) != null && (status == "録画失敗" || status == "録画完了"))
                 {
                     // Same index step-back as in the crawl loop, because RemoveAt shifts the
                     // following rows up by one.
@@ -320,15 +320,15 @@ namespace RecTestSched
             {
                 this.numericUpDownRecInterval.Enabled = false;
             }
-            this.CheckSiftTimeText();
+            this.CheckShiftTimeText();
         }
         private void TwitterCheckUpdate()
         {
             if (this.checkBoxTwitter.Checked)
             {
-                // If General.IsStringValue reports true for the PIN a new PIN is requested; only
+                // If General.IsNullOrBlank reports true for the PIN a new PIN is requested; only
                 // otherwise is disc space set up for the HDD option.
-                if (General.IsStringValue(this.textBoxTwiPIN.Text))
+                if (General.IsNullOrBlank(this.textBoxTwiPIN.Text))
                 {
                     this.RequestTwitterPIN();
                 }
@@ -345,9 +345,9 @@ namespace RecTestSched
             this.textBoxTwiPIN.ReadOnly = true;
 
             // The whole group of social-post controls stays disabled, and the main box is
-            // unchecked, unless posting is checked and General.IsStringValue reports false for the
+            // unchecked, unless posting is checked and General.IsNullOrBlank reports false for the
             // PIN.
-            if (!this.checkBoxTwitter.Checked || General.IsStringValue(this.textBoxTwiPIN.Text))
+            if (!this.checkBoxTwitter.Checked || General.IsNullOrBlank(this.textBoxTwiPIN.Text))
             {
                 if (this.checkBoxTwitter.Checked) this.checkBoxTwitter.Checked = false;
                 this.checkBoxTwiHDD.Enabled = false;
@@ -373,12 +373,12 @@ namespace RecTestSched
                 this.textBoxTweetError.Enabled = true;
                 this.textBoxTweetBegin.Enabled = this.checkBoxTweetBegin.Checked;
                 this.textBoxTweetEnd.Enabled = this.checkBoxTweetEnd.Checked;
-                // Each message box is filled with its default text only when General.IsStringValue
+                // Each message box is filled with its default text only when General.IsNullOrBlank
                 // reports true for its current text, so text the user has set is kept.
-                if (General.IsStringValue(this.textBoxTweetStart.Text)) this.textBoxTweetStart.Text = TwitterDefaultTextStart();
-                if (General.IsStringValue(this.textBoxTweetError.Text)) this.textBoxTweetError.Text = TwitterDefaultTextError();
-                if (General.IsStringValue(this.textBoxTweetBegin.Text)) this.textBoxTweetBegin.Text = TwitterDefaultTextBegin();
-                if (General.IsStringValue(this.textBoxTweetEnd.Text)) this.textBoxTweetEnd.Text = TwitterDefaultTextEnd();
+                if (General.IsNullOrBlank(this.textBoxTweetStart.Text)) this.textBoxTweetStart.Text = TwitterDefaultTextStart();
+                if (General.IsNullOrBlank(this.textBoxTweetError.Text)) this.textBoxTweetError.Text = TwitterDefaultTextError();
+                if (General.IsNullOrBlank(this.textBoxTweetBegin.Text)) this.textBoxTweetBegin.Text = TwitterDefaultTextBegin();
+                if (General.IsNullOrBlank(this.textBoxTweetEnd.Text)) this.textBoxTweetEnd.Text = TwitterDefaultTextEnd();
                 this.buttonTweetStartChk.Enabled = true;
                 this.buttonTweetErrorChk.Enabled = true;
                 this.buttonTweetBeginChk.Enabled = this.checkBoxTweetBegin.Checked;
@@ -405,7 +405,7 @@ namespace RecTestSched
                 this.myAddLength = 0;
             }
         }
-        private void CheckSiftTimeText()
+        private void CheckShiftTimeText()
         {
             // myShiftTime is forced to 0 when shifting is off, whatever the spin box shows.
             this.myShiftTime = General.ToInt32(this.numericUpDownRecInterval.Value);
@@ -440,9 +440,9 @@ namespace RecTestSched
         private void UpdateStartPath()
         {
             this.myStartPath = this.textBoxStartExePath.Text;
-            // When General.IsStringValue reports true for the path, the argument and priority are
+            // When General.IsNullOrBlank reports true for the path, the argument and priority are
             // reset to an empty string and "Normal" instead of being read from the form.
-            if (General.IsStringValue(this.myStartPath))
+            if (General.IsNullOrBlank(this.myStartPath))
             {
                 this.myStartArgv = "";
                 this.myStartPrio = "Normal";
@@ -457,8 +457,8 @@ namespace RecTestSched
         {
             this.myEndPath = this.textBoxEndExePath.Text;
             // Same rule as UpdateStartPath: the argument and priority from the form are kept only
-            // when General.IsStringValue reports false for the path.
-            if (General.IsStringValue(this.myEndPath))
+            // when General.IsNullOrBlank reports false for the path.
+            if (General.IsNullOrBlank(this.myEndPath))
             {
                 this.myEndArgv = "";
                 this.myEndPrio = "Normal";
@@ -483,32 +483,32 @@ namespace RecTestSched
             // box.
             if (_path != "")
             {
-                this.textBoxRevMove.Text = _path;
+                this.textBoxRecMove.Text = _path;
                 this.buttonRecMove.Enabled = true;
                 if (!this.checkBoxRecMove.Checked)
                     this.checkBoxRecMove.Checked = true;
             }
             else
             {
-                this.textBoxRevMove.Text = "";
+                this.textBoxRecMove.Text = "";
                 this.buttonRecMove.Enabled = false;
                 if (this.checkBoxRecMove.Checked)
                     this.checkBoxRecMove.Checked = false;
             }
-            this.myMovePath = this.textBoxRevMove.Text;
+            this.myMovePath = this.textBoxRecMove.Text;
         }
         private void UpdateRecMoveFolder()
         {
             string _path = "";
             if (this.checkBoxRecMove.Checked)
             {
-                // With moving checked, a folder dialog is opened when General.IsStringValue
+                // With moving checked, a folder dialog is opened when General.IsNullOrBlank
                 // reports true for the current text; otherwise the text is kept only if it names a
                 // folder. Any other case passes an empty path, which turns moving off.
-                if (General.IsStringValue(this.textBoxRevMove.Text))
+                if (General.IsNullOrBlank(this.textBoxRecMove.Text))
                     _path = this.FolderSelectDialog();
-                else if (General.IsFolder(this.textBoxRevMove.Text))
-                    _path = this.textBoxRevMove.Text;
+                else if (General.IsFolder(this.textBoxRecMove.Text))
+                    _path = this.textBoxRecMove.Text;
             }
             this.RecMoveCheckUpdate(_path);
         }
@@ -548,7 +548,7 @@ namespace RecTestSched
             {
                 // On a config read failure the schedule is not loaded and no backups are taken, so
                 // the .bak files keep the last good copies.
-                if (!this.InportConfig())
+                if (!this.ImportConfig())
                 {
                     string message = "定義ファイルの読み込みに失敗しました。" + Environment.NewLine + "必ず設定を見直してください！";
                     MessageBox.Show(message, "RecTest Scheduler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -557,7 +557,7 @@ namespace RecTestSched
                 }
                 // Channels are updated after the config and before the schedule is read.
                 this.UpdateChannel();
-                if (!this.InportSchedule())
+                if (!this.ImportSchedule())
                 {
                     string message = "スケジュールの読み込みに失敗しました。" + Environment.NewLine + "必ず登録を見直してください！";
                     MessageBox.Show(message, "RecTest Scheduler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -615,9 +615,9 @@ namespace RecTestSched
         }
         private bool CheckRecPath(string _path)
         {
-            // The check fails when General.IsStringValue reports true for the path or when no file
+            // The check fails when General.IsNullOrBlank reports true for the path or when no file
             // exists there; it shows an error box and returns false.
-            if (General.IsStringValue(_path) || !File.Exists(_path))
+            if (General.IsNullOrBlank(_path) || !File.Exists(_path))
             {
                 string message = "録画実行ファイルが見つかりません。" + Environment.NewLine + "必ず登録して下さい。";
                 MessageBox.Show(message, "録画実行ファイル", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -627,7 +627,7 @@ namespace RecTestSched
         }
         private bool CheckDriverPath(string _path)
         {
-            if (General.IsStringValue(_path) || !File.Exists(_path))
+            if (General.IsNullOrBlank(_path) || !File.Exists(_path))
             {
                 string message = "ドライバファイルが登録されていません。" + Environment.NewLine + "先にドライバへのパスを設定してください。";
                 MessageBox.Show(message, "登録失敗", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -639,9 +639,9 @@ namespace RecTestSched
         {
             // Nothing is written once General.myExceptionExit is set.
             if (General.myExceptionExit) return;
-            // The config is not written when General.IsStringValue reports true for the recorder
+            // The config is not written when General.IsNullOrBlank reports true for the recorder
             // path or when the driver list is empty.
-            if (General.IsStringValue(this.textBoxRecPath.Text) || (this.dataGridViewDriver.Rows.Count < 1)) return;
+            if (General.IsNullOrBlank(this.textBoxRecPath.Text) || (this.dataGridViewDriver.Rows.Count < 1)) return;
             try
             {
                 string path = Path.Combine(myAppPath, "RecTestConfig.xml");
@@ -698,10 +698,10 @@ namespace RecTestSched
                 _xml.WriteEndElement();
             }
 
-            if (this.textBoxRevMove.Text != "")
+            if (this.textBoxRecMove.Text != "")
             {
                 _xml.WriteStartElement("RecMove");
-                _xml.WriteElementString("Entry", this.textBoxRevMove.Text);
+                _xml.WriteElementString("Entry", this.textBoxRecMove.Text);
                 _xml.WriteEndElement();
             }
 
@@ -712,7 +712,7 @@ namespace RecTestSched
             _xml.WriteEndElement();
 
             // TimeAdd is written only when padding is on and at least one value is non-zero;
-            // InportConfigAddTime applies the same rule on reading.
+            // ImportConfigAddTime applies the same rule on reading.
             if (this.checkBoxTimeAdd.Checked)
             {
                 int _start = General.ToInt32(this.numericUpDownAddStart.Value);
@@ -728,7 +728,7 @@ namespace RecTestSched
             }
 
             // TimeShift is written only when shifting is on and the value is non-zero, matching
-            // InportConfigShiftTime.
+            // ImportConfigShiftTime.
             if (this.checkBoxShiftTime.Checked)
             {
                 int _time = General.ToInt32(this.numericUpDownRecInterval.Value);
@@ -831,7 +831,7 @@ namespace RecTestSched
             }
         }
 
-        private bool InportConfig()
+        private bool ImportConfig()
         {
             bool _portOk = false;
             try
@@ -853,7 +853,7 @@ namespace RecTestSched
                         {
                             // A single failed section marks the whole import as failed, but
                             // reading continues with the rest of the file.
-                            if (!this.InportConfigElement(reader)) _portOk = false;
+                            if (!this.ImportConfigElement(reader)) _portOk = false;
                         }
                     }
                     reader.Close();
@@ -875,29 +875,29 @@ namespace RecTestSched
 
             return _portOk;
         }
-        private bool InportConfigElement(XmlReader _xml)
+        private bool ImportConfigElement(XmlReader _xml)
         {
             string _name = _xml.Name;
             switch (_name)
             {
                 // The older "RecLoop" section is still read and sets the same check box as
                 // RecSafe.
-                case "RecLoop": return this.InportConfigRecLoop(_xml);
-                case "Options": return this.InportConfigOptions(_xml);
-                case "TimeAdd": return this.InportConfigAddTime(_xml);
-                case "TimeShift": return this.InportConfigShiftTime(_xml);
-                case "Twitter": return this.InportConfigTwitter(_xml);
-                case "RecPath": return this.InportConfigRecPath(_xml);
-                case "DriverList": return this.InportConfigDriver(_xml);
-                case "RecStart": return this.InportConfigRecStart(_xml);
-                case "RecEnd": return this.InportConfigRecEnd(_xml);
-                case "RecMove": return this.InportConfigRecMove(_xml);
+                case "RecLoop": return this.ImportConfigRecLoop(_xml);
+                case "Options": return this.ImportConfigOptions(_xml);
+                case "TimeAdd": return this.ImportConfigAddTime(_xml);
+                case "TimeShift": return this.ImportConfigShiftTime(_xml);
+                case "Twitter": return this.ImportConfigTwitter(_xml);
+                case "RecPath": return this.ImportConfigRecPath(_xml);
+                case "DriverList": return this.ImportConfigDriver(_xml);
+                case "RecStart": return this.ImportConfigRecStart(_xml);
+                case "RecEnd": return this.ImportConfigRecEnd(_xml);
+                case "RecMove": return this.ImportConfigRecMove(_xml);
             }
             // Unknown element names are skipped and count as success.
             return true;
         }
 
-        private bool InportConfigRecLoop(XmlReader _xml)
+        private bool ImportConfigRecLoop(XmlReader _xml)
         {
             while (_xml.Read())
             {
@@ -925,7 +925,7 @@ namespace RecTestSched
             // Each section reader returns false if the file ends before its closing tag.
             return false;
         }
-        private bool InportConfigOptions(XmlReader _xml)
+        private bool ImportConfigOptions(XmlReader _xml)
         {
             while (_xml.Read())
             {
@@ -968,7 +968,7 @@ namespace RecTestSched
             }
             return false;
         }
-        private bool InportConfigAddTime(XmlReader _xml)
+        private bool ImportConfigAddTime(XmlReader _xml)
         {
             int _start = 0;
             int _length = 0;
@@ -1009,7 +1009,7 @@ namespace RecTestSched
             }
             return false;
         }
-        private bool InportConfigShiftTime(XmlReader _xml)
+        private bool ImportConfigShiftTime(XmlReader _xml)
         {
             int _time = 0;
             while (_xml.Read())

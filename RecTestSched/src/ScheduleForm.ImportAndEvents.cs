@@ -12,7 +12,7 @@ namespace RecTestSched
 {
     public partial class ScheduleForm : Form
     {
-        private bool InportConfigTwitter(XmlReader _xml)
+        private bool ImportConfigTwitter(XmlReader _xml)
         {
             string strPIN = "";
             string strToken = "";
@@ -110,7 +110,7 @@ namespace RecTestSched
             return false;
         }
 
-        private bool InportConfigRecPath(XmlReader _xml)
+        private bool ImportConfigRecPath(XmlReader _xml)
         {
             string strRecPath = "";
             int iRecPrio = 1;
@@ -162,7 +162,7 @@ namespace RecTestSched
             return false;
         }
 
-        private bool InportConfigRecStart(XmlReader _xml)
+        private bool ImportConfigRecStart(XmlReader _xml)
         {
             string strPath = "";
             string strArgv = "";
@@ -215,7 +215,7 @@ namespace RecTestSched
             return false;
         }
 
-        private bool InportConfigRecEnd(XmlReader _xml)
+        private bool ImportConfigRecEnd(XmlReader _xml)
         {
             string strPath = "";
             string strArgv = "";
@@ -268,7 +268,7 @@ namespace RecTestSched
             return false;
         }
 
-        private bool InportConfigRecMove(XmlReader _xml)
+        private bool ImportConfigRecMove(XmlReader _xml)
         {
             string strPath = "";
 
@@ -301,13 +301,13 @@ namespace RecTestSched
             return false;
         }
 
-        private bool InportConfigDriver(XmlReader _xml)
+        private bool ImportConfigDriver(XmlReader _xml)
         {
             string strName = "";
-            string strQuery = "";
-            string strChplst = "";
+            string strDriver = "";
+            string strChannel = "";
             string strArgv = "";
-            string strProces = "";
+            string strProcess = "";
             string strAhead = "";
 
             while (_xml.Read())
@@ -321,16 +321,16 @@ namespace RecTestSched
                                 strName = _xml.ReadString();
                                 break;
                             case "Driver":
-                                strQuery = _xml.ReadString();
+                                strDriver = _xml.ReadString();
                                 break;
                             case "Channel":
-                                strChplst = _xml.ReadString();
+                                strChannel = _xml.ReadString();
                                 break;
                             case "Argument":
                                 strArgv = _xml.ReadString();
                                 break;
                             case "Process":
-                                strProces = _xml.ReadString();
+                                strProcess = _xml.ReadString();
                                 break;
                             case "Ahead":
                                 strAhead = _xml.ReadString();
@@ -347,23 +347,23 @@ namespace RecTestSched
 
                                 bool bOK = true;
                                 string msgError;
-                                if (!File.Exists(strQuery))
+                                if (!File.Exists(strDriver))
                                 {
                                     bOK = false;
-                                    msgError = "ドライバが見つかりません！" + Environment.NewLine + Environment.NewLine + strName + Environment.NewLine + strQuery + Environment.NewLine;
+                                    msgError = "ドライバが見つかりません！" + Environment.NewLine + Environment.NewLine + strName + Environment.NewLine + strDriver + Environment.NewLine;
                                     MessageBox.Show(msgError, "失敗", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
                                 }
-                                if (!File.Exists(ChannelFilePath(strChplst)))
+                                if (!File.Exists(ChannelFilePath(strChannel)))
                                 {
                                     bOK = false;
-                                    msgError = "チャンネルファイルが見つかりません！" + Environment.NewLine + Environment.NewLine + strName + Environment.NewLine + strChplst + Environment.NewLine;
+                                    msgError = "チャンネルファイルが見つかりません！" + Environment.NewLine + Environment.NewLine + strName + Environment.NewLine + strChannel + Environment.NewLine;
                                     MessageBox.Show(msgError, "失敗", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
                                 }
-                                int iChk1 = General.ToInt32(strProces);
-                                if (iChk1 < 1)
+                                int iProcess = General.ToInt32(strProcess);
+                                if (iProcess < 1)
                                 {
                                     bOK = false;
-                                    msgError = "同時録画数の指定が正しくありません！" + Environment.NewLine + Environment.NewLine + strName + Environment.NewLine + strProces + Environment.NewLine;
+                                    msgError = "同時録画数の指定が正しくありません！" + Environment.NewLine + Environment.NewLine + strName + Environment.NewLine + strProcess + Environment.NewLine;
                                     MessageBox.Show(msgError, "失敗", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
                                 }
                                 // When the Ahead value is not an integer, it defaults to "10".
@@ -374,16 +374,16 @@ namespace RecTestSched
 
                                 if (bOK)
                                 {
-                                    DriverRowsAdd(strName, strQuery, strChplst, strArgv, strProces, strAhead);
+                                    DriverRowsAdd(strName, strDriver, strChannel, strArgv, strProcess, strAhead);
                                 }
 
                                 // The fields are cleared after every Entry so that one driver's
                                 // values do not carry over to the next.
                                 strName = "";
-                                strQuery = "";
-                                strChplst = "";
+                                strDriver = "";
+                                strChannel = "";
                                 strArgv = "";
-                                strProces = "";
+                                strProcess = "";
                                 strAhead = "";
                                 break;
                             case "DriverList":
@@ -397,7 +397,7 @@ namespace RecTestSched
             return false;
         }
 
-        private bool InportSchedule()
+        private bool ImportSchedule()
         {
             bool bRet = false;
 
@@ -415,7 +415,7 @@ namespace RecTestSched
                     {
                         // Any ProgramList that does not close properly marks the whole load as
                         // failed, but the rows read before that point are kept.
-                        if (_xml.NodeType == XmlNodeType.Element && !InportScheduleElement(_xml))
+                        if (_xml.NodeType == XmlNodeType.Element && !ImportScheduleElement(_xml))
                         {
                             bRet = false;
                         }
@@ -437,17 +437,17 @@ namespace RecTestSched
             return bRet;
         }
 
-        private bool InportScheduleElement(XmlReader _xml) 
+        private bool ImportScheduleElement(XmlReader _xml) 
         {
             string strNode = _xml.Name;
             if (strNode != null && strNode == "ProgramList")
             {
-                 return InportScheduleProgram(_xml);
+                 return ImportScheduleProgram(_xml);
             }
             return true;
         }
 
-        private bool InportScheduleProgram(XmlReader _xml) 
+        private bool ImportScheduleProgram(XmlReader _xml) 
         {
             string strUID = "";
             string strTitle = "";
@@ -545,7 +545,7 @@ namespace RecTestSched
                             {
                                 continue;
                             }
-                            if (General.IsStringValue(data[0]))
+                            if (General.IsNullOrBlank(data[0]))
                             {
                                 continue;
                             }
@@ -609,7 +609,7 @@ namespace RecTestSched
                             {
                                 continue;
                             }
-                            if (General.IsStringValue(data[0]))
+                            if (General.IsNullOrBlank(data[0]))
                             {
                                 continue;
                             }
@@ -802,7 +802,7 @@ namespace RecTestSched
 
         private void textBoxShiftTime_TextChanged(object sender, EventArgs e)
         {
-            CheckSiftTimeText();
+            CheckShiftTimeText();
         }
 
         private void buttonStartExec_Click(object sender, EventArgs e)
@@ -915,12 +915,12 @@ namespace RecTestSched
             OnCheckTweetText(textBoxTweetStart.Text, false);
         }
 
-        private void buttonTewwtErrorChk_Click(object sender, EventArgs e)
+        private void buttonTweetErrorChk_Click(object sender, EventArgs e)
         {
             OnCheckTweetText(textBoxTweetError.Text, false);
         }
 
-        private void buttonTweetBeing_Click(object sender, EventArgs e)
+        private void buttonTweetBeginChk_Click(object sender, EventArgs e)
         {
             OnCheckTweetText(textBoxTweetBegin.Text, true);
         }
@@ -1121,11 +1121,11 @@ namespace RecTestSched
             return false;
         }
 
-        internal void OnUpdateRecording(string _uid, string _stt, string _path)
+        internal void OnUpdateRecording(string _uid, string _driver, string _path)
         {
             // The process count is read before the row is searched, so it still changes when the
             // UID is not found.
-            int iStam = CheckProcessCount(_stt);
+            int iProcess = CheckProcessCount(_driver);
 
             foreach (DataGridViewRow row in dataGridViewSchedule.Rows)
             {
@@ -1136,7 +1136,7 @@ namespace RecTestSched
                     TimeSpan span = DateTime.Now - dtTime;
                     int iSpan = General.ToInt32(span.TotalSeconds);
                     string strLog = General.ToString(row.Cells, ColumnTitle) + "の録画を"
-                        + _stt.ToString() + "(" + iStam.ToString() + ")で開始しました" + " (予約から" + iSpan.ToString() + "秒です)";
+                        + _driver.ToString() + "(" + iProcess.ToString() + ")で開始しました" + " (予約から" + iSpan.ToString() + "秒です)";
                     General.LogOut(0, strLog);
 
                     RequestTwitterRecording(row.Cells, _path, iSpan.ToString());
@@ -1146,10 +1146,10 @@ namespace RecTestSched
             }
         }
 
-        internal void OnUpdateRecorded(string _uid, string _stt, string _path)
+        internal void OnUpdateRecorded(string _uid, string _driver, string _path)
         {
             // The count is decremented even when no row matches the UID.
-            int iStam = SubProcessCount(_stt);
+            int iProcess = SubProcessCount(_driver);
 
             foreach (DataGridViewRow row in dataGridViewSchedule.Rows)
             {
@@ -1161,7 +1161,7 @@ namespace RecTestSched
 
                     row.Cells[ColumnStatus.Index].Value = "録画完了";
                     
-                    string strLog = General.ToString(row.Cells, ColumnTitle) + "の録画が終了しました (" + iStam.ToString() + ")";
+                    string strLog = General.ToString(row.Cells, ColumnTitle) + "の録画が終了しました (" + iProcess.ToString() + ")";
                     General.LogOut(2, strLog);
 
                     RequestTwitterFinish(row.Cells, _path);
@@ -1197,10 +1197,10 @@ namespace RecTestSched
                 // finished is never launched twice, even though its start time stays in the past.
                 if (!(General.ToString(row.Cells, ColumnStatus) != "") && General.ToDateTime(row.Cells, ColumnDate) < dtTime)
                 {
-                    int iStam = CheckRecording(row.Cells);
+                    int iMinute = CheckRecording(row.Cells);
                     // A result below 1 means no recording slot is free for this row; it is left
                     // untouched and checked again on the next call.
-                    if (iStam >= 1)
+                    if (iMinute >= 1)
                     {
                         RequestTwitterSchedule(row.Cells);
 
@@ -1214,11 +1214,11 @@ namespace RecTestSched
                             string[] strSep = strCh.Split('}');
                             // Example: "{2} BS1" splits into "{2" and " BS1", so the index passed
                             // is "2" and the name passed is "BS1".
-                            SearchFromDriver(row.Cells, strSep[0].Substring(1), strSep[1].Substring(1), iStam);
+                            SearchFromDriver(row.Cells, strSep[0].Substring(1), strSep[1].Substring(1), iMinute);
                         }
                         else
                         {
-                            SearchFromChannel(row.Cells, strCh, iStam);
+                            SearchFromChannel(row.Cells, strCh, iMinute);
                         }
                     }
                 }

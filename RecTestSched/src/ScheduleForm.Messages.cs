@@ -32,9 +32,7 @@ namespace RecTestSched
         /// </summary>
         internal void OnCheckArgumentText(string _cmd, string _drv, string _dname)
         {
-            // IsStringValue returns true for null, empty or whitespace-only text, so this branch
-            // is the empty case.
-            if(General.IsStringValue(_cmd)) { MessageBox.Show("何も記述されていません！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1); return; }
+            if(General.IsNullOrBlank(_cmd)) { MessageBox.Show("何も記述されていません！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1); return; }
             string str = ReplaceArgumentText(_cmd.Trim(), _drv,
                 "[チューニング空間]", "[リモコン]", "[物理チャンネル]", "[サービスID]", "[ネットワークID]", "[TSID]", "[放送局]", "[時間(分)]", "[時間(秒)]", "[遅延(秒)]", "[識別コード]", "[タイトル]", _dname, DateTime.Now, myThumPath);
             // Puts each " /" switch on its own line so a long command is readable in the message
@@ -66,7 +64,7 @@ namespace RecTestSched
         /// Replaces the whole configuration with wizard results: every driver, path and schedule is
         /// cleared first, then one driver row is built per entry.
         /// </summary>
-        internal bool OnSetupWizard(string _recexec, string _recpath, List<string> _driver, List<int> _tuner, string _recmoev, bool _spinup)
+        internal bool OnSetupWizard(string _recexec, string _recpath, List<string> _driver, List<int> _tuner, string _recmove, bool _spinup)
         {
             DefaultOption();
             DefaultComboBox();
@@ -87,7 +85,7 @@ namespace RecTestSched
                 string _chset = System.IO.Path.GetDirectoryName(_driver[i]) + "\\" + System.IO.Path.GetFileNameWithoutExtension(_driver[i]) + ".ch2";
                 DriverRowsAdd(_name, _driver[i], _chset, _argv, _tuner[i].ToString(), "5");
             }
-            RecMoveCheckUpdate(_recmoev);
+            RecMoveCheckUpdate(_recmove);
             mySpinup = this.checkBoxSpinup.Checked = _spinup;
             // Backup is taken before export so the written config has a copy of the previous
             // state.
@@ -105,7 +103,7 @@ namespace RecTestSched
         /// </summary>
         internal void OnCheckTweetText(string _cmd, bool _hdd)
         {
-            if(General.IsStringValue(_cmd)) { MessageBox.Show("何も記述されていません！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1); return; }
+            if(General.IsNullOrBlank(_cmd)) { MessageBox.Show("何も記述されていません！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1); return; }
             string _hdds = "※このセクションでは【{HDD}】は利用できません！※";
             if(_hdd) { _hdds = "録画HDD(?:)の残り?.??GBです"; }
             string _tw = TwitterReplaceText(_cmd.Trim(), "[タイトル]", "[放送局]", "[時刻]", "[遅延]", _hdds);

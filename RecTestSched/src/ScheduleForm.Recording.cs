@@ -58,22 +58,22 @@ namespace RecTestSched {
 		/// <summary>
 		/// ドライバで起動しているプロセス数を確認
 		/// </summary>
-		/// <param name="_stt">ドライバ</param>
+		/// <param name="_driver">ドライバ</param>
 		/// <returns>起動しているプロセス数</returns>
-		int CheckProcessCount(string _stt) {
+		int CheckProcessCount(string _driver) {
 			int process = 0;
 
 			try {
 				// Guarantees an entry of at least 1 for the driver, creating it if it is missing.
-				if (myProcess.ContainsKey(_stt)) {
-					process = General.ToInt32(myProcess[_stt]);
+				if (myProcess.ContainsKey(_driver)) {
+					process = General.ToInt32(myProcess[_driver]);
 					if (process < 1) {
 						process = 1;
-						myProcess[_stt] = process;
+						myProcess[_driver] = process;
 					}
 				} else {
 					process = 1;
-					myProcess.Add(_stt, process);
+					myProcess.Add(_driver, process);
 				}
 			} catch (Exception e) {
 				General.OutputString(e.StackTrace, e.Message);
@@ -85,19 +85,19 @@ namespace RecTestSched {
 		/// <summary>
 		/// 起動しているプロセス数(連番)の削除
 		/// </summary>
-		/// <param name="_stt">ドライバ</param>
+		/// <param name="_driver">ドライバ</param>
 		/// <returns>起動しているプロセス数・エラーの場合は-1</returns>
-		int SubProcessCount(string _stt) {
+		int SubProcessCount(string _driver) {
 			int process = -1;
 
 			try {
-				if (myProcess.ContainsKey(_stt)) {
-					process = General.ToInt32(myProcess[_stt]);
+				if (myProcess.ContainsKey(_driver)) {
+					process = General.ToInt32(myProcess[_driver]);
 					// Never goes below zero. Returns -1 only when the driver has no entry or an
 					// exception occurs.
 					if (process > 0) {
 						process--;
-						myProcess[_stt] = process;
+						myProcess[_driver] = process;
 					}
 				}
 			} catch (Exception e) {
@@ -109,18 +109,18 @@ namespace RecTestSched {
 		/// <summary>
 		/// 起動プロセス数を増やす(連番)
 		/// </summary>
-		/// <param name="_stt">ドライバ</param>
+		/// <param name="_driver">ドライバ</param>
 		/// <returns>起動しているプロセス数</returns>
-		int AddProcessCount(string _stt) {
+		int AddProcessCount(string _driver) {
 			int process = 0;
 
 			try {
-				if (myProcess.ContainsKey(_stt)) {
-					process = General.ToInt32(myProcess[_stt]) + 1;
-					myProcess[_stt] = process;
+				if (myProcess.ContainsKey(_driver)) {
+					process = General.ToInt32(myProcess[_driver]) + 1;
+					myProcess[_driver] = process;
 				} else {
 					process = 1;
-					myProcess.Add(_stt, process);
+					myProcess.Add(_driver, process);
 				}
 			} catch (Exception e) {
 				General.OutputString(e.StackTrace, e.Message);

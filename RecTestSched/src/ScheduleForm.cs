@@ -107,7 +107,7 @@ namespace RecTestSched
 		private System.Windows.Forms.Label labelRecMove;
 		private System.Windows.Forms.Button buttonRecMove;
 		private System.Windows.Forms.CheckBox checkBoxRecMove;
-		private System.Windows.Forms.TextBox textBoxRevMove;
+		private System.Windows.Forms.TextBox textBoxRecMove;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStripSchedule;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSchUpdate;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSchDel;
@@ -173,7 +173,7 @@ namespace RecTestSched
 		private System.Windows.Forms.GroupBox groupBoxTweetBegin;
 		private System.Windows.Forms.Button buttonTweetBeginChk;
 		private System.Windows.Forms.TextBox textBoxTweetBegin;
-		private System.Windows.Forms.Label labelTweetBeing;
+		private System.Windows.Forms.Label labelTweetBegin;
 		private System.Windows.Forms.CheckBox checkBoxTweetBegin;
 		private System.Windows.Forms.Label labelTweetHDD;
 		#endregion
@@ -257,10 +257,8 @@ namespace RecTestSched
 		{
 			if (!checkBoxTwitter.Checked) return;
 
-			// IsStringValue is true in the case the warning in CheckRequestTwitter calls "no PIN
-			// entered", so these lines return on a missing value.
-			if (General.IsStringValue(textBoxTwiPIN.Text)) return;
-			if (General.IsStringValue(_msg)) return;
+			if (General.IsNullOrBlank(textBoxTwiPIN.Text)) return;
+			if (General.IsNullOrBlank(_msg)) return;
 
 			try
 			{
@@ -275,7 +273,7 @@ namespace RecTestSched
 
 		private void CheckRequestTwitter()
 		{
-			if (General.IsStringValue(textBoxTwiPIN.Text))
+			if (General.IsNullOrBlank(textBoxTwiPIN.Text))
 			{
 				MessageBox.Show("PINコードが入力されていません!", "警告", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				checkBoxTwitter.Checked = false;
@@ -297,7 +295,7 @@ namespace RecTestSched
 		private string TwitterReplaceText(string _tweet, string _title, string _station, string _time,
 		 								  string _delay, string _hdd)
 		{
-			if (General.IsStringValue(_tweet)) return "";
+			if (General.IsNullOrBlank(_tweet)) return "";
 		
 			_tweet = CheckArgumentText(_tweet, "{title}", _title);
 			_tweet = CheckArgumentText(_tweet, "{station}", _station);
@@ -623,7 +621,7 @@ namespace RecTestSched
 		/// </summary>
 		private string ChannelFilePath(string _path)
 		{
-			if (!General.IsStringValue(myRecExecPath))
+			if (!General.IsNullOrBlank(myRecExecPath))
 				_path = Path.Combine(Path.GetDirectoryName(myRecExecPath), _path);
 			return _path;
 		}
@@ -656,7 +654,7 @@ namespace RecTestSched
 		{
 			String result = DialogFileSelect(_filter, _caption);
 
-			if (General.IsStringValue(result)) return;
+			if (General.IsNullOrBlank(result)) return;
 
 			bool regist = false;
 			try
@@ -706,14 +704,14 @@ namespace RecTestSched
 		private bool CheckScheduleText(string _title, string _ch, string _unique, 
 										DateTime _date, int _minute)
 		{
-			if (General.IsStringValue(_title))
+			if (General.IsNullOrBlank(_title))
 			{
 				MessageBox.Show("タイトルが入力されていません。", 
 								"不正", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 				return false;
 			}
 
-			if (General.IsStringValue(_ch))
+			if (General.IsNullOrBlank(_ch))
 			{
 				MessageBox.Show("チャンネルが設定されていません。", 
 								"不正", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -815,13 +813,13 @@ namespace RecTestSched
 		}
 
 		/// <summary>
-		/// Fills one placeholder in a command or tweet template. A missing value (IsStringValue
-		/// true, the same test that rejects an empty PIN) triggers removal; otherwise every
+		/// Fills one placeholder in a command or tweet template. A missing value (null or
+		/// blank) triggers removal; otherwise every
 		/// occurrence is replaced.
 		/// </summary>
 		private string CheckArgumentText(string _cmd, string _arg, string _res)
 		{
-			if (General.IsStringValue(_res))
+			if (General.IsNullOrBlank(_res))
 			{
 				try
 				{
@@ -885,7 +883,7 @@ namespace RecTestSched
 										   string _station, string _minutes, string _second, string _delay, string _uid,
 										   string _title, string _did, DateTime _date, string _thumb)
 		{
-			if (General.IsStringValue(_cmd)) return "";
+			if (General.IsNullOrBlank(_cmd)) return "";
 
 			_cmd = CheckArgumentText(_cmd, "{driver}", _driver);
 			_cmd = CheckArgumentText(_cmd, "{chsp}", _chsp);

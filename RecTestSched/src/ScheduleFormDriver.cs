@@ -72,7 +72,7 @@ namespace RecTestSched
             this.dataGridViewOptArgv.Rows.Clear();
             // The line is split on each '/' that starts a switch and then on spaces, so
             // "/recfile \"/x.ts\" /sid 1" gives the rows (recfile, "\"/x.ts\"") and (sid, "1"). The
-            // empty piece before the first '/' is dropped by the General.IsStringValue check.
+            // empty piece before the first '/' is dropped by the General.IsNullOrBlank check.
             string[] option = System.Text.RegularExpressions.Regex.Split(_argv.Trim(), @"(?:^|\s)/");
             foreach (string line in option)
             {
@@ -80,7 +80,7 @@ namespace RecTestSched
                 if (items.Length >= 1)
                 {
                     string cmd = items[0].Trim();
-                    if (!General.IsStringValue(cmd))
+                    if (!General.IsNullOrBlank(cmd))
                     {
                         string sub = "";
                         for (int i = 1; i < items.Length; i++)
@@ -140,7 +140,7 @@ namespace RecTestSched
 
             // myCellIndex of -1 marks a new entry. Only a new entry has an editable name, so an
             // existing entry cannot be renamed here.
-            if (General.IsStringValue(_name))
+            if (General.IsNullOrBlank(_name))
             {
                 myCellIndex = -1;
                 textBoxDrvName.ReadOnly = false;
@@ -212,7 +212,7 @@ namespace RecTestSched
         private void buttonDrvPath_Click(object sender, EventArgs e)
         {
             string path = DialogFileSelect("ドライバ(*.dll)|*.dll|すべてのファイル(*.*)|*.*", "ドライバファイルを選択して下さい");
-            if (General.IsStringValue(path))
+            if (General.IsNullOrBlank(path))
                 return;
 
             bool found = false;
@@ -256,7 +256,7 @@ namespace RecTestSched
         private void buttonChPath_Click(object sender, EventArgs e)
         {
             string path2 = DialogFileSelect("チャンネル(*.ch2)|*.ch2|チャンネル定義(*.ChSet.txt)|*.ChSet.txt|すべてのファイル(*.*)|*.*", "チャンネル定義ファイルを選択して下さい");
-            if (General.IsStringValue(path2))
+            if (General.IsNullOrBlank(path2))
                 return;
 
             bool found = false;
@@ -311,13 +311,13 @@ namespace RecTestSched
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            if (General.IsStringValue(textBoxDrvName.Text))
+            if (General.IsNullOrBlank(textBoxDrvName.Text))
             {
                 MessageBox.Show("登録名を記入して下さい！", "失敗", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return;
             }
 
-            if (General.IsStringValue(textBoxDrvPath.Text))
+            if (General.IsNullOrBlank(textBoxDrvPath.Text))
             {
                 MessageBox.Show("ドライバのパスを設定して下さい！", "失敗", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return;
@@ -327,7 +327,7 @@ namespace RecTestSched
             string path = textBoxDrvPath.Text;
             // A path with no directory part is resolved against myExecPath only for this existence
             // check. The text as typed is what gets saved.
-            if (General.IsStringValue(Path.GetDirectoryName(path)))
+            if (General.IsNullOrBlank(Path.GetDirectoryName(path)))
                 path = myExecPath + "\\" + path;
             if (!File.Exists(path))
             {
@@ -335,7 +335,7 @@ namespace RecTestSched
                 return;
             }
 
-            if (General.IsStringValue(textBoxChPath.Text))
+            if (General.IsNullOrBlank(textBoxChPath.Text))
             {
                 MessageBox.Show("チャンネルファイルを設定して下さい！", "失敗", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return;
@@ -343,7 +343,7 @@ namespace RecTestSched
 
             // CH2検査
             path = textBoxChPath.Text;
-            if (General.IsStringValue(Path.GetDirectoryName(path)))
+            if (General.IsNullOrBlank(Path.GetDirectoryName(path)))
                 path = myExecPath + "\\" + path;
             if (!File.Exists(path))
             {
@@ -391,7 +391,7 @@ namespace RecTestSched
                         fullpath = "\"" + path + "\\" + filename + "\"";
                     }
                 }
-                if (General.IsStringValue(fullpath))
+                if (General.IsNullOrBlank(fullpath))
                     fullpath = "\"" + path + "\\{title}_{did}_{uid}.ts\"";
                 // Passing -1 updates the recfile row in place, or appends one if it is missing.
                 this.UpdateArgs(-1, "recfile", fullpath);

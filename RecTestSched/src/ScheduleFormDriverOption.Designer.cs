@@ -29,7 +29,7 @@ namespace RecTestSched
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ScheduleFormDriverOption));
             this.buttonCancel = new System.Windows.Forms.Button();
             this.buttonOK = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.buttonArgCheck = new System.Windows.Forms.Button();
             this.textBoxArgv = new System.Windows.Forms.TextBox();
             this.contextMenuStripArgv = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.argvToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -99,15 +99,15 @@ namespace RecTestSched
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
-            // button1
+            // buttonArgCheck
             // 
-            this.button1.Location = new System.Drawing.Point(248, 32);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(80, 24);
-            this.button1.TabIndex = 34;
-            this.button1.Text = "チェック";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.buttonArgCheck.Location = new System.Drawing.Point(248, 32);
+            this.buttonArgCheck.Name = "buttonArgCheck";
+            this.buttonArgCheck.Size = new System.Drawing.Size(80, 24);
+            this.buttonArgCheck.TabIndex = 34;
+            this.buttonArgCheck.Text = "チェック";
+            this.buttonArgCheck.UseVisualStyleBackColor = true;
+            this.buttonArgCheck.Click += new System.EventHandler(this.buttonArgCheck_Click);
             // 
             // textBoxArgv
             // 
@@ -473,7 +473,7 @@ namespace RecTestSched
             this.ClientSize = new System.Drawing.Size(512, 60);
             this.Controls.Add(this.textBoxArgv);
             this.Controls.Add(this.buttonOK);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.buttonArgCheck);
             this.Controls.Add(this.buttonCancel);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -493,7 +493,7 @@ namespace RecTestSched
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.Button buttonCancel;
 		private System.Windows.Forms.Button buttonOK;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button buttonArgCheck;
 		private System.Windows.Forms.TextBox textBoxArgv;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStripArgv;
 		private System.Windows.Forms.ToolStripMenuItem dToolStripMenuItem;

@@ -82,9 +82,9 @@ namespace RecTestSched {
 				if (argOpts.Length >= 1) {
 					string tmpArg = argOpts[0].Trim();
 
-					// A piece is sent on only when General.IsStringValue returns false for its
+					// A piece is sent on only when General.IsNullOrBlank returns false for its
 					// switch name.
-					if (!General.IsStringValue(tmpArg)) {
+					if (!General.IsNullOrBlank(tmpArg)) {
 						string tmpOpt = "";
 
 						// The values are re-joined with single spaces and trimmed. For example,
@@ -108,7 +108,7 @@ namespace RecTestSched {
 
 		#region 文字列チェック
 
-		private void button1_Click(object sender, EventArgs e)
+		private void buttonArgCheck_Click(object sender, EventArgs e)
 		{
 			// The check button passes the current text with the driver labels, so the result
 			// reflects unsaved edits.
@@ -119,11 +119,11 @@ namespace RecTestSched {
 		#region コンテキストメニュー
 
 		/// <summary>
-		/// This inserts at the caret. When General.IsStringValue returns true for the current text,
+		/// This inserts at the caret. When General.IsNullOrBlank returns true for the current text,
 		/// the whole text is replaced instead.
 		/// </summary>
 		private void insertInText(string _text, bool _argv) {
-			if (General.IsStringValue(this.textBoxArgv.Text)) {
+			if (General.IsNullOrBlank(this.textBoxArgv.Text)) {
 				this.textBoxArgv.Text = _text;
 			}
 			else {

@@ -72,7 +72,7 @@ namespace RecTestSched
             this.labelAddStart = new System.Windows.Forms.Label();
             this.checkBoxTimeAdd = new System.Windows.Forms.CheckBox();
             this.groupBoxRecMove = new System.Windows.Forms.GroupBox();
-            this.textBoxRevMove = new System.Windows.Forms.TextBox();
+            this.textBoxRecMove = new System.Windows.Forms.TextBox();
             this.labelRecMove = new System.Windows.Forms.Label();
             this.buttonRecMove = new System.Windows.Forms.Button();
             this.checkBoxRecMove = new System.Windows.Forms.CheckBox();
@@ -102,7 +102,7 @@ namespace RecTestSched
             this.groupBoxTweetBegin = new System.Windows.Forms.GroupBox();
             this.buttonTweetBeginChk = new System.Windows.Forms.Button();
             this.textBoxTweetBegin = new System.Windows.Forms.TextBox();
-            this.labelTweetBeing = new System.Windows.Forms.Label();
+            this.labelTweetBegin = new System.Windows.Forms.Label();
             this.checkBoxTweetBegin = new System.Windows.Forms.CheckBox();
             this.buttonTweetErrorChk = new System.Windows.Forms.Button();
             this.buttonTweetStartChk = new System.Windows.Forms.Button();
@@ -820,7 +820,7 @@ namespace RecTestSched
             // 
             // groupBoxRecMove
             // 
-            this.groupBoxRecMove.Controls.Add(this.textBoxRevMove);
+            this.groupBoxRecMove.Controls.Add(this.textBoxRecMove);
             this.groupBoxRecMove.Controls.Add(this.labelRecMove);
             this.groupBoxRecMove.Controls.Add(this.buttonRecMove);
             this.groupBoxRecMove.Controls.Add(this.checkBoxRecMove);
@@ -830,13 +830,13 @@ namespace RecTestSched
             this.groupBoxRecMove.TabIndex = 14;
             this.groupBoxRecMove.TabStop = false;
             // 
-            // textBoxRevMove
+            // textBoxRecMove
             // 
-            this.textBoxRevMove.Location = new System.Drawing.Point(88, 21);
-            this.textBoxRevMove.Name = "textBoxRevMove";
-            this.textBoxRevMove.ReadOnly = true;
-            this.textBoxRevMove.Size = new System.Drawing.Size(464, 19);
-            this.textBoxRevMove.TabIndex = 15;
+            this.textBoxRecMove.Location = new System.Drawing.Point(88, 21);
+            this.textBoxRecMove.Name = "textBoxRecMove";
+            this.textBoxRecMove.ReadOnly = true;
+            this.textBoxRecMove.Size = new System.Drawing.Size(464, 19);
+            this.textBoxRecMove.TabIndex = 15;
             // 
             // labelRecMove
             // 
@@ -1121,7 +1121,7 @@ namespace RecTestSched
             // 
             this.groupBoxTweetBegin.Controls.Add(this.buttonTweetBeginChk);
             this.groupBoxTweetBegin.Controls.Add(this.textBoxTweetBegin);
-            this.groupBoxTweetBegin.Controls.Add(this.labelTweetBeing);
+            this.groupBoxTweetBegin.Controls.Add(this.labelTweetBegin);
             this.groupBoxTweetBegin.Controls.Add(this.checkBoxTweetBegin);
             this.groupBoxTweetBegin.Location = new System.Drawing.Point(8, 168);
             this.groupBoxTweetBegin.Name = "groupBoxTweetBegin";
@@ -1137,7 +1137,7 @@ namespace RecTestSched
             this.buttonTweetBeginChk.TabIndex = 22;
             this.buttonTweetBeginChk.Text = "チェック";
             this.buttonTweetBeginChk.UseVisualStyleBackColor = true;
-            this.buttonTweetBeginChk.Click += new System.EventHandler(this.buttonTweetBeing_Click);
+            this.buttonTweetBeginChk.Click += new System.EventHandler(this.buttonTweetBeginChk_Click);
             // 
             // textBoxTweetBegin
             // 
@@ -1146,14 +1146,14 @@ namespace RecTestSched
             this.textBoxTweetBegin.Size = new System.Drawing.Size(440, 19);
             this.textBoxTweetBegin.TabIndex = 2;
             // 
-            // labelTweetBeing
+            // labelTweetBegin
             // 
-            this.labelTweetBeing.AutoSize = true;
-            this.labelTweetBeing.Location = new System.Drawing.Point(8, 27);
-            this.labelTweetBeing.Name = "labelTweetBeing";
-            this.labelTweetBeing.Size = new System.Drawing.Size(63, 12);
-            this.labelTweetBeing.TabIndex = 1;
-            this.labelTweetBeing.Text = "録画開始 ：";
+            this.labelTweetBegin.AutoSize = true;
+            this.labelTweetBegin.Location = new System.Drawing.Point(8, 27);
+            this.labelTweetBegin.Name = "labelTweetBegin";
+            this.labelTweetBegin.Size = new System.Drawing.Size(63, 12);
+            this.labelTweetBegin.TabIndex = 1;
+            this.labelTweetBegin.Text = "録画開始 ：";
             // 
             // checkBoxTweetBegin
             // 
@@ -1174,7 +1174,7 @@ namespace RecTestSched
             this.buttonTweetErrorChk.TabIndex = 22;
             this.buttonTweetErrorChk.Text = "チェック";
             this.buttonTweetErrorChk.UseVisualStyleBackColor = true;
-            this.buttonTweetErrorChk.Click += new System.EventHandler(this.buttonTewwtErrorChk_Click);
+            this.buttonTweetErrorChk.Click += new System.EventHandler(this.buttonTweetErrorChk_Click);
             // 
             // buttonTweetStartChk
             // 

@@ -48,7 +48,7 @@ namespace RecTestSched
             this.checkBoxCapDrv = new System.Windows.Forms.CheckBox();
             this.textBoxStep3Top = new System.Windows.Forms.TextBox();
             this.tabPageStep4 = new System.Windows.Forms.TabPage();
-            this.textBoxRevMove = new System.Windows.Forms.TextBox();
+            this.textBoxRecMove = new System.Windows.Forms.TextBox();
             this.buttonRecMove = new System.Windows.Forms.Button();
             this.textBoxMoveFolder = new System.Windows.Forms.TextBox();
             this.tabPageStep5 = new System.Windows.Forms.TabPage();
@@ -303,7 +303,7 @@ namespace RecTestSched
             // 
             this.tabPageStep4.Controls.Add(this.textBoxStep4Dummy);
             this.tabPageStep4.Controls.Add(this.checkBoxSpinup);
-            this.tabPageStep4.Controls.Add(this.textBoxRevMove);
+            this.tabPageStep4.Controls.Add(this.textBoxRecMove);
             this.tabPageStep4.Controls.Add(this.buttonRecMove);
             this.tabPageStep4.Controls.Add(this.textBoxMoveFolder);
             this.tabPageStep4.Location = new System.Drawing.Point(4, 25);
@@ -314,13 +314,13 @@ namespace RecTestSched
             this.tabPageStep4.Text = "オプション";
             this.tabPageStep4.UseVisualStyleBackColor = true;
             // 
-            // textBoxRevMove
+            // textBoxRecMove
             // 
-            this.textBoxRevMove.Location = new System.Drawing.Point(40, 112);
-            this.textBoxRevMove.Name = "textBoxRevMove";
-            this.textBoxRevMove.ReadOnly = true;
-            this.textBoxRevMove.Size = new System.Drawing.Size(464, 19);
-            this.textBoxRevMove.TabIndex = 17;
+            this.textBoxRecMove.Location = new System.Drawing.Point(40, 112);
+            this.textBoxRecMove.Name = "textBoxRecMove";
+            this.textBoxRecMove.ReadOnly = true;
+            this.textBoxRecMove.Size = new System.Drawing.Size(464, 19);
+            this.textBoxRecMove.TabIndex = 17;
             // 
             // buttonRecMove
             // 
@@ -483,7 +483,7 @@ namespace RecTestSched
 		private System.Windows.Forms.TextBox textBoxSavePath;
 		private System.Windows.Forms.TabPage tabPageStep4;
 		private System.Windows.Forms.TextBox textBoxMoveFolder;
-		private System.Windows.Forms.TextBox textBoxRevMove;
+		private System.Windows.Forms.TextBox textBoxRecMove;
 		private System.Windows.Forms.Button buttonRecMove;
 		private System.Windows.Forms.TextBox textBoxStep4Dummy;
 		private System.Windows.Forms.CheckBox checkBoxSpinup;

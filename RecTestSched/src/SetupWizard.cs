@@ -92,12 +92,12 @@ namespace RecTestSched
         {
             //パスを取得する
             string tmpPath = DialogFileSelect(_filter, _caption);
-            if (General.IsStringValue(tmpPath))
+            if (General.IsNullOrBlank(tmpPath))
             {
                 return;
             }
             //保存する
-            bool tmpNo = false;
+            bool tmpRegist = false;
             try
             {
                 // The path is checked again before it is stored. A missing file or an exception
@@ -105,15 +105,15 @@ namespace RecTestSched
                 if (System.IO.File.Exists(tmpPath))
                 {
                     _box.Text = tmpPath;
-                    tmpNo = true;
+                    tmpRegist = true;
                 }
             }
             catch (Exception e)
             {
-                tmpNo = false;
+                tmpRegist = false;
                 General.OutputString(e.StackTrace, e.Message);
             }
-            if (tmpNo == false)
+            if (tmpRegist == false)
             {
                 RegistFileErrorMessage(tmpPath);
             }
@@ -177,7 +177,7 @@ namespace RecTestSched
         private bool checkStep2()
         {
             string tmpMsg;
-            if (General.IsStringValue(textBoxRecPath.Text))
+            if (General.IsNullOrBlank(textBoxRecPath.Text))
             {
                 tmpMsg = "キャプチャソフトウェアが設定されていません";
                 MessageBox.Show(
@@ -185,7 +185,7 @@ namespace RecTestSched
                 );
                 return false;
             }
-            if (General.IsStringValue(textBoxSavePath.Text))
+            if (General.IsNullOrBlank(textBoxSavePath.Text))
             {
                 tmpMsg = "保存先フォルダが設定されていません";
                 MessageBox.Show(
@@ -390,7 +390,7 @@ namespace RecTestSched
                 this.textBoxRecPath.Text,
                 this.textBoxSavePath.Text,
                 tmpFiles,
-                tmpCount, this.textBoxRevMove.Text,
+                tmpCount, this.textBoxRecMove.Text,
                 this.checkBoxSpinup.Checked)
             )
             {
@@ -483,7 +483,7 @@ namespace RecTestSched
             string tmpSave = FolderSelectDialog();
             if (tmpSave != "")
             {
-                textBoxRevMove.Text = tmpSave;
+                textBoxRecMove.Text = tmpSave;
             }
         }
     }

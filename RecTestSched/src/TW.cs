@@ -105,7 +105,7 @@ namespace RecTestSched
             // still running.
             General.TimerPause(myTimer);
 
-            if (General.IsStringValue(myMessage))
+            if (General.IsNullOrBlank(myMessage))
             {
                 Dispose();
                 return;
@@ -148,7 +148,7 @@ namespace RecTestSched
     class DiscSpinup : IDisposable
     {
         string myPath;
-        bool myWriteing;
+        bool myWriting;
         bool myDelete;
         int mySize;
 
@@ -205,8 +205,8 @@ namespace RecTestSched
             }
 
             // Skip this call while an earlier write is still in progress.
-            if (myWriteing) { return; }
-            myWriteing = true;
+            if (myWriting) { return; }
+            myWriting = true;
 
             try
             {
@@ -239,7 +239,7 @@ namespace RecTestSched
 
                 byte[] buffer = Encoding.Default.GetBytes(str);
 
-                myWriteing = true;
+                myWriting = true;
                 using (FileStream fs = new FileStream(myPath, FileMode.OpenOrCreate, FileAccess.ReadWrite))
                 {
                     // OpenOrCreate keeps existing content, so seek to the end to append rather
@@ -275,7 +275,7 @@ namespace RecTestSched
 
             // This is reached after a caught exception too, so a failed write does not block later
             // calls.
-            myWriteing = false;
+            myWriting = false;
         }
     }
 }

@@ -201,9 +201,9 @@ namespace RecTestSchediEPG
                     if (System.IO.File.Exists(_newpath))
                     {
                         // Whichever file was accessed more recently is kept.
-                        DateTime _now = System.IO.File.GetLastAccessTime(_oldpath);
-                        DateTime _old2 = System.IO.File.GetLastAccessTime(_newpath);
-                        if (_now > _old2)
+                        DateTime _dtOld = System.IO.File.GetLastAccessTime(_oldpath);
+                        DateTime _dtNew = System.IO.File.GetLastAccessTime(_newpath);
+                        if (_dtOld > _dtNew)
                         {
                             // Overwrites the destination; the source is removed below.
                             System.IO.File.Copy(_oldpath, _newpath, true);

@@ -112,13 +112,13 @@ namespace RecTestSchediEPG
             }
 
 
-            string strApTi;
-            strApTi = Year + Month + Date + StartTime;
+            string strDateTime;
+            strDateTime = Year + Month + Date + StartTime;
             // Needs a four-digit year and two digits for each other part, e.g.
             // "2024","05","07","2130". A value such as month "5" makes ParseExact throw.
-            this.myDate = DateTime.ParseExact(strApTi, "yyyyMMddHHmm", null);
-            strApTi = Year + Month + Date + EndTime;
-            DateTime dtEnd = DateTime.ParseExact(strApTi, "yyyyMMddHHmm", null);
+            this.myDate = DateTime.ParseExact(strDateTime, "yyyyMMddHHmm", null);
+            strDateTime = Year + Month + Date + EndTime;
+            DateTime dtEnd = DateTime.ParseExact(strDateTime, "yyyyMMddHHmm", null);
 
             TimeSpan ts = dtEnd - this.myDate;
             // An end time not after the start is taken as crossing midnight. Start 2330 and end

@@ -389,7 +389,7 @@ namespace RecTestSchediEPG
         }
 
         // 監視フォームから自動送信する
-        public void iEPGresist()
+        public void iEPGRegist()
         {
             // Throws when no guide file is loaded, because GetInstance returns null.
             if (iEPGStationSelect(iEPGFile.GetInstance().myStation))

@@ -86,7 +86,7 @@ namespace RecTestSchediEPG
                 new iEPGFile(e.FullPath);
                 File.Delete(e.FullPath);
                 // Registration runs only after both the parse and the delete have succeeded.
-                iEPGForm.GetInstance().iEPGresist();
+                iEPGForm.GetInstance().iEPGRegist();
             }
             catch
             {
@@ -250,23 +250,23 @@ namespace RecTestSchediEPG
         /// </summary>
         internal bool Import()
         {
-            bool boolExit = false;
+            bool boolResult = false;
 
             try
             {
                 using (XmlReader rdr = new XmlTextReader(Path.Combine(myAppPath, "iEPGSchedConfig.xml")))
                 {
                     // Set once the file opens, so an empty but valid file counts as success.
-                    boolExit = true;
+                    boolResult = true;
                     while (rdr.Read())
                     {
                         System.Xml.XmlNodeType tp = rdr.NodeType;
                         switch (tp)
                         {
                             case XmlNodeType.Element:      //Node is Element
-                                if (!this.InportConfigElement(rdr))
+                                if (!this.ImportConfigElement(rdr))
                                 {
-                                    boolExit = false;
+                                    boolResult = false;
                                 }
                                 break;
                         }
@@ -276,23 +276,23 @@ namespace RecTestSchediEPG
             }
             catch (Exception ex)
             {
-                boolExit = false;
+                boolResult = false;
                 General.OutputString(ex.StackTrace, ex.Message);
             }
-            return boolExit;
+            return boolResult;
 
         }
         /// <summary>
         /// Unknown elements are skipped and count as success.
         /// </summary>
-        private bool InportConfigElement(XmlReader _xml)
+        private bool ImportConfigElement(XmlReader _xml)
         {
             switch (_xml.Name)
             {
                 case "Channel":
                 {
                     // An empty list is written as <Channel />, which has no end tag to wait for.
-                    if (_xml.IsEmptyElement || this.InportConfigChannel(_xml))
+                    if (_xml.IsEmptyElement || this.ImportConfigChannel(_xml))
                     {
                         return true;
                     }
@@ -307,7 +307,7 @@ namespace RecTestSchediEPG
         /// Reads up to the matching &lt;/Channel&gt;. The fields are not reset between entries, so
         /// an Entry without Start or Length inherits the previous entry's value.
         /// </summary>
-        private bool InportConfigChannel(XmlReader _xml)
+        private bool ImportConfigChannel(XmlReader _xml)
         {
             string strIEPG = "";
             string strStation = "";
