@@ -134,7 +134,6 @@ namespace RecTestSched
             // and restarted at the end.
             General.TimerPause(myTimer);
             Hashtable _full = new Hashtable();
-            _full.Clear();
             // Add and GetTweetMessage write on other threads, so the keys are copied under the
             // table's lock.
             ArrayList _keys;

@@ -220,7 +220,7 @@ namespace RecTestSched
         {
             string _str = "";
             try {
-                double _dbl = (double)_freesize;
+                double _dbl = _freesize;
                 int _cnt = 0;
                 // Divides by 1024 at most five times so the index stays within the unit table,
                 // e.g. 1610612736 bytes gives "1.5GB".

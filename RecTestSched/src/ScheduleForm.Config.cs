@@ -251,7 +251,7 @@ namespace RecTestSched
                 if ((status = General.ToString(dataGridViewRow.Cells, ColumnStatus)) != null && (status == "録画失敗" || status == "録画完了"))
                 {
                     DateTime dateTime = General.ToDateTime(General.ToString(dataGridViewRow.Cells, ColumnDate));
-                    dateTime = dateTime.AddMinutes((double)General.ToInt32(dataGridViewRow.Cells, ColumnLength));
+                    dateTime = dateTime.AddMinutes(General.ToInt32(dataGridViewRow.Cells, ColumnLength));
                     if (dateTime < time)
                     {
                         // Removing the current row shifts the next one into index i; the decrement
@@ -833,7 +833,7 @@ namespace RecTestSched
 
         private bool ImportConfig()
         {
-            bool _portOk = false;
+            bool _importOk = false;
             try
             {
                 string path = Path.Combine(myAppPath, "RecTestConfig.xml");
@@ -845,15 +845,14 @@ namespace RecTestSched
                     // The driver grids are cleared before reading so that loaded entries replace
                     // the current ones rather than being added to them.
                     this.ClearDriver();
-                    _portOk = true;
+                    _importOk = true;
                     while (reader.Read())
                     {
-                        XmlNodeType nType = reader.NodeType;
-                        if (nType == XmlNodeType.Element)
+                        if (reader.NodeType == XmlNodeType.Element)
                         {
                             // A single failed section marks the whole import as failed, but
                             // reading continues with the rest of the file.
-                            if (!this.ImportConfigElement(reader)) _portOk = false;
+                            if (!this.ImportConfigElement(reader)) _importOk = false;
                         }
                     }
                     reader.Close();
@@ -864,7 +863,7 @@ namespace RecTestSched
                 // On an exception the grids are cleared again, so a partly read config is not left
                 // on screen.
                 this.ClearDriver();
-                _portOk = false;
+                _importOk = false;
                 General.LogOut(0, "設定ファイル(RecTestConfig.xml)の読み出しに失敗しました！");
                 General.OutputString(ex.StackTrace, ex.Message);
             }
@@ -873,12 +872,11 @@ namespace RecTestSched
             this.CheckAddTimeText();
             this.CheckPriorityText();
 
-            return _portOk;
+            return _importOk;
         }
         private bool ImportConfigElement(XmlReader _xml)
         {
-            string _name = _xml.Name;
-            switch (_name)
+            switch (_xml.Name)
             {
                 // The older "RecLoop" section is still read and sets the same check box as
                 // RecSafe.
@@ -929,12 +927,10 @@ namespace RecTestSched
         {
             while (_xml.Read())
             {
-                XmlNodeType nType = _xml.NodeType;
-                switch (nType)
+                switch (_xml.NodeType)
                 {
                     case XmlNodeType.Element:
-                        string _name = _xml.LocalName;
-                        switch (_name)
+                        switch (_xml.LocalName)
                         {
                             case "RecSafe":
                                 if (_xml.ReadString() == "True")
@@ -974,8 +970,7 @@ namespace RecTestSched
             int _length = 0;
             while (_xml.Read())
             {
-                XmlNodeType nType = _xml.NodeType;
-                switch (nType)
+                switch (_xml.NodeType)
                 {
                     case XmlNodeType.Element:
                         string name = _xml.LocalName;
@@ -997,8 +992,8 @@ namespace RecTestSched
                             // were.
                             if (_start != 0 || _length != 0)
                             {
-                                this.numericUpDownAddStart.Value = (decimal)_start;
-                                this.numericUpDownAddEnd.Value = (decimal)_length;
+                                this.numericUpDownAddStart.Value = _start;
+                                this.numericUpDownAddEnd.Value = _length;
                                 this.checkBoxTimeAdd.Checked = true;
                                 this.TimeAddUpdate();
                             }
@@ -1014,8 +1009,7 @@ namespace RecTestSched
             int _time = 0;
             while (_xml.Read())
             {
-                XmlNodeType nType = _xml.NodeType;
-                switch (nType)
+                switch (_xml.NodeType)
                 {
                     case XmlNodeType.Element:
                         string name = _xml.LocalName;
@@ -1033,7 +1027,7 @@ namespace RecTestSched
                             // A zero shift is ignored and leaves the current settings unchanged.
                             if (_time != 0)
                             {
-                                this.numericUpDownRecInterval.Value = (decimal)_time;
+                                this.numericUpDownRecInterval.Value = _time;
                                 this.checkBoxShiftTime.Checked = true;
                                 this.ShiftTimeUpdate();
                             }

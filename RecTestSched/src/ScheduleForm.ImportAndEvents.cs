@@ -439,8 +439,7 @@ namespace RecTestSched
 
         private bool ImportScheduleElement(XmlReader _xml) 
         {
-            string strNode = _xml.Name;
-            if (strNode != null && strNode == "ProgramList")
+            if (_xml.Name == "ProgramList")
             {
                  return ImportScheduleProgram(_xml);
             }
@@ -1136,7 +1135,7 @@ namespace RecTestSched
                     TimeSpan span = DateTime.Now - dtTime;
                     int iSpan = General.ToInt32(span.TotalSeconds);
                     string strLog = General.ToString(row.Cells, ColumnTitle) + "の録画を"
-                        + _driver.ToString() + "(" + iProcess.ToString() + ")で開始しました" + " (予約から" + iSpan.ToString() + "秒です)";
+                        + _driver + "(" + iProcess.ToString() + ")で開始しました" + " (予約から" + iSpan.ToString() + "秒です)";
                     General.LogOut(0, strLog);
 
                     RequestTwitterRecording(row.Cells, _path, iSpan.ToString());
@@ -1195,7 +1194,7 @@ namespace RecTestSched
             {
                 // Only rows with an empty status are started, so a row already marked recording or
                 // finished is never launched twice, even though its start time stays in the past.
-                if (!(General.ToString(row.Cells, ColumnStatus) != "") && General.ToDateTime(row.Cells, ColumnDate) < dtTime)
+                if (General.ToString(row.Cells, ColumnStatus) == "" && General.ToDateTime(row.Cells, ColumnDate) < dtTime)
                 {
                     int iMinute = CheckRecording(row.Cells);
                     // A result below 1 means no recording slot is free for this row; it is left

@@ -9,12 +9,6 @@ namespace RecTestSched
     public partial class ScheduleForm : Form
     {
         /// <summary>
-        /// Private window message the companion app sends to ask for the channel list; its lParam
-        /// carries the window handle the reply is sent to.
-        /// </summary>
-        private const int WM_RECSCH_REQUEST = 0x8011;
-
-        /// <summary>
         /// Mirrors the Win32 COPYDATASTRUCT passed in lParam of WM_COPYDATA; field order and
         /// sequential layout must match the native struct for GetLParam to unmarshal it.
         /// </summary>
@@ -125,7 +119,7 @@ namespace RecTestSched
                 if(_dTag == iEPG_DATA) { RecviEPG(msg); } else { base.WndProc(ref msg); }
                 break;
 
-            case WM_RECSCH_REQUEST: SendChannelList(msg);   break;
+            case WM_RECSCH_CH_LIST: SendChannelList(msg);   break;
             case WM_RECSCH_RECVED:                          break;
             default: base.WndProc(ref msg);                 break;
             }
@@ -138,8 +132,7 @@ namespace RecTestSched
         private void RecviEPG(Message _msg)
         {
             try {
-                COPYDATASTRUCT _cd = default(COPYDATASTRUCT);
-                _cd = (COPYDATASTRUCT)_msg.GetLParam(_cd.GetType());
+                COPYDATASTRUCT _cd = (COPYDATASTRUCT)_msg.GetLParam(typeof(COPYDATASTRUCT));
                 if(_cd.cbData > 0) {
                     string _cb = Marshal.PtrToStringAnsi(_cd.lpData);
                     string[] _arg = _cb.Split('\n');

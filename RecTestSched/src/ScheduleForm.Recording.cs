@@ -45,9 +45,9 @@ namespace RecTestSched {
 				}
 
 				int log = General.ToInt32(_cell, ColumnLog);
-				// Bit 0x01 marks a late start; ReadyRecording reads it to add the delay note to
+				// LOG_IDF_LAGGED marks a late start; ReadyRecording reads it to add the delay note to
 				// its log.
-				_cell[ColumnLog.Index].Value = log | 0x01;
+				_cell[ColumnLog.Index].Value = log | LOG_IDF_LAGGED;
 
 				RequestTwitterLagged(_cell);
 			}
@@ -187,10 +187,10 @@ namespace RecTestSched {
 
 			// 録画できず
 			int log = General.ToInt32(_cell, ColumnLog);
-			// Bit 0x02 is set on every failed search, but the message is logged only the first
+			// LOG_IDF_DRIVER is set on every failed search, but the message is logged only the first
 			// time, so repeated polling does not flood the log.
-			_cell[ColumnLog.Index].Value = log | 0x02;
-			if ((log & 0x02) == 0) {
+			_cell[ColumnLog.Index].Value = log | LOG_IDF_DRIVER;
+			if ((log & LOG_IDF_DRIVER) == 0) {
 				string str = "ドライバが使用中です(" + _driver + "[" + GetProcessCount(_driver) + "]) " +
 					General.ToString(_cell, ColumnTitle) + "の録画を開始できません...";
 				General.LogOut(0, str);
@@ -257,9 +257,9 @@ namespace RecTestSched {
 			}
 
 			int log = General.ToInt32(_cell, ColumnLog);
-			// Same once-only logging rule as in SearchFromDriver, using bit 0x02.
-			_cell[ColumnLog.Index].Value = log | 0x02;
-			if ((log & 0x02) == 0) {
+			// Same once-only logging rule as in SearchFromDriver, using LOG_IDF_DRIVER.
+			_cell[ColumnLog.Index].Value = log | LOG_IDF_DRIVER;
+			if ((log & LOG_IDF_DRIVER) == 0) {
 				string str = "利用可能なドライバが見つかりませんでした(" + _ch + ") " +
 					General.ToString(_cell, ColumnTitle) + "の録画を開始できません...";
 				General.LogOut(0, str);
@@ -306,10 +306,8 @@ namespace RecTestSched {
 				// {second}; for example 30 minutes with a 5 second lead, no extra start or length
 				// and no shift gives 1805 seconds but 30 minutes.
 				int minute = second / 60;
-				int delay;
-
 				// 引数は等宇宙は調整したものを渡す
-				delay = -recShift;
+				int delay = -recShift;
 				string strArgv = General.ToString(_cellDrv, ColumnArgument);
 				// When the argument takes {delay}, the recorder is given the shift through
 				// {delay}, so the shift is added back and the length is not shortened twice.
@@ -392,7 +390,7 @@ namespace RecTestSched {
 				string strU = General.ToString(_cellSch, ColumnTitle) + "の録画を" +
 					General.ToString(_cellDrv, ColumnName) + "で準備しています";
 				int log = General.ToInt32(_cellSch, ColumnLog);
-				if ((log & 0x01) != 0) {
+				if ((log & LOG_IDF_LAGGED) != 0) {
 					strU += "★遅延しています。" +
 						"時間経過 (" + General.ToString(_cellSch, ColumnDate) + " < " +
 						DateTime.Now.ToString() + ") " + "残り" + _minute.ToString() + "分";

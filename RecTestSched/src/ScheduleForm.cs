@@ -27,6 +27,10 @@ namespace RecTestSched
 		/// messages.
 		/// </summary>
 		private const int WM_RECSCH = (WM_APP + 0x0010);
+		/// <summary>
+		/// Private window message the companion app sends to ask for the channel list; its lParam
+		/// carries the window handle the reply is sent to.
+		/// </summary>
 		private const int WM_RECSCH_CH_LIST = (WM_RECSCH + 1);
 		private const int WM_RECSCH_RECVED = (WM_RECSCH + 2);
 
@@ -533,8 +537,7 @@ namespace RecTestSched
 		{
 			if (dataGridViewSchedule.Rows.Count < 1) return false;
 
-			DataGridViewRow selectDataGridViewRow = dataGridViewSchedule.Rows[_select];
-			DataGridViewCellCollection selectCell = selectDataGridViewRow.Cells;
+			DataGridViewCellCollection selectCell = dataGridViewSchedule.Rows[_select].Cells;
 
 			string message = "録画予約を削除します。" + Environment.NewLine + "よろしいですか？" + Environment.NewLine
 						   + Environment.NewLine
@@ -558,8 +561,7 @@ namespace RecTestSched
 		{
 			if (dataGridViewDriver.Rows.Count < 1) return false;
 
-			DataGridViewRow selectDataGridViewRow = dataGridViewDriver.Rows[_select];
-			DataGridViewCellCollection selectCell = selectDataGridViewRow.Cells;
+			DataGridViewCellCollection selectCell = dataGridViewDriver.Rows[_select].Cells;
 
 			string message = "下記ドライバを削除します。" + Environment.NewLine + "よろしいですか？" + Environment.NewLine
 							+ Environment.NewLine
@@ -612,8 +614,6 @@ namespace RecTestSched
 
 			List<string> driverList = new List<string>();
 			OnUpdateChannel(driverList);
-			driverList.Clear();
-			driverList = null;
 		}
 		/// <summary>
 		/// The driver dialog stores a channel file picked in the recorder's folder without that

@@ -111,8 +111,6 @@ namespace RecTestSched
                 return;
             }
 
-            AssemblyName an = Assembly.GetExecutingAssembly().GetName();
-
             try
             {
                 CodingTheTweet.oAuthTwitter twc = General.GetTwitterAuth();

@@ -21,7 +21,7 @@ namespace RecTestSchediEPG
             if (_timer != null)
             {
                 // The value -1 is Timeout.Infinite, which halts the timer without disposing it.
-                _timer.Change(-1, -1);
+                _timer.Change(Timeout.Infinite, Timeout.Infinite);
             }
         }
 

@@ -252,8 +252,8 @@ namespace RecTestSchediEPG
                     // 録画チャンネルの選択に合わせて表示を変える
                     if (RecStationSelect(Channel.List()[i].myRecStation))
                     {
-                        numericUpDownAddStart.Value = General.ToInt32(Channel.List()[i].myAddStart.ToString());
-                        numericUpDownAddLength.Value = General.ToInt32(Channel.List()[i].myAddLength.ToString());
+                        numericUpDownAddStart.Value = Channel.List()[i].myAddStart;
+                        numericUpDownAddLength.Value = Channel.List()[i].myAddLength;
                         return true;
                     }
                 }

@@ -98,7 +98,7 @@ namespace RecTestSchediEPG
                 // StringToHGlobalAnsi below.
                 byte[] _bytes = System.Text.Encoding.Default.GetBytes(_data);
                 COPYDATASTRUCT iCds = new COPYDATASTRUCT();
-                iCds.dwData = (IntPtr)0; // 任意
+                iCds.dwData = IntPtr.Zero; // 任意
                 iCds.lpData = Marshal.StringToHGlobalAnsi(_data);	// 文字列のバッファ
                 // One extra byte for the null terminator that StringToHGlobalAnsi writes.
                 iCds.cbData = _bytes.Length + 1;					// _dataの長さ
@@ -139,7 +139,6 @@ namespace RecTestSchediEPG
 
         private void RecRecved()
         {
-            MethodInvoker RecRecveFin = null;
             try
             {
                 // Set before the timer is stopped, so a TimerProc already running sees the reply
@@ -152,23 +151,19 @@ namespace RecTestSchediEPG
                     myTimer = null;
                 }
 
-                // RecRecveFin is always null here. The delegate is created on every call.
-                if (RecRecveFin == null)
+                // 成功にしてウィンドウも閉める
+                MethodInvoker recRecvedFinish = delegate
                 {
-                    // 成功にしてウィンドウも閉める
-                    RecRecveFin = delegate
+                    iEPGFile.ClrInstance();
+                    // The form closes only when it was started with a guide file. Otherwise it
+                    // stays open to take more reservations.
+                    if (Config.GetInstance().OpenPath() != "")
                     {
-                        iEPGFile.ClrInstance();
-                        // The form closes only when it was started with a guide file. Otherwise it
-                        // stays open to take more reservations.
-                        if (Config.GetInstance().OpenPath() != "")
-                        {
-                            this.Close();
-                        }
-                    };
-                }
+                        this.Close();
+                    }
+                };
                 // The delegate touches the form, so it runs on the UI thread.
-                this.Invoke(RecRecveFin);
+                this.Invoke(recRecvedFinish);
             }
             catch (Exception ex)
             {

@@ -260,8 +260,7 @@ namespace RecTestSchediEPG
                     boolResult = true;
                     while (rdr.Read())
                     {
-                        System.Xml.XmlNodeType tp = rdr.NodeType;
-                        switch (tp)
+                        switch (rdr.NodeType)
                         {
                             case XmlNodeType.Element:      //Node is Element
                                 if (!this.ImportConfigElement(rdr))
@@ -315,8 +314,7 @@ namespace RecTestSchediEPG
             string strLength = "";
             while (_xml.Read())
             {
-                System.Xml.XmlNodeType tp = _xml.NodeType;
-                switch (tp)
+                switch (_xml.NodeType)
                 {
                     case XmlNodeType.Element:      //Node is Element
                         switch (_xml.LocalName)
