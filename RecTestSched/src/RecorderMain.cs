@@ -61,8 +61,10 @@ namespace RecTestSched
 			try{
 				TimerCallback cb=new TimerCallback(TimerProc);
 				// A due time of 0 makes the first tick run at once, so a booking whose time has
-				// already passed starts recording straight away.
-				myTimer=new Timer(cb,null,0,1000);
+				// already passed starts recording straight away. The timer starts only once the
+				// field holds it, so the first tick can pause it and ticks never overlap.
+				myTimer=new Timer(cb,null,Timeout.Infinite,1000);
+				myTimer.Change(0,1000);
 			}
 			catch(Exception e){
 				// Release takes this UID out of the table again, so a booking whose timer could
